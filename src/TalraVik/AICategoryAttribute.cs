@@ -1,0 +1,19 @@
+using System;
+
+namespace TalraVik
+{
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+	public sealed partial class AICategoryAttribute : Attribute
+	{
+		/// <summary>
+		/// Chains to the two-argument constructor, passing zero when no order is given.
+		/// </summary>
+		public AICategoryAttribute(string name) : this(name, 0)
+		{
+		}
+
+		public string name { get; private set; }
+
+		public int sortOrder { get; private set; }
+	}
+}

@@ -1,0 +1,279 @@
+using System;
+using Il2CppInterop.Common.Attributes;
+using Il2CppInterop.Runtime;
+using Il2CppSystem.Collections.Generic;
+using Object = Il2CppSystem.Object;
+
+namespace TalraVik
+{
+    /// <summary>
+    /// Managed wrapper over the native TalraVik.AILinkAction; each member forwards to native code or
+    /// reads native fields at their runtime offsets.
+    /// </summary>
+    public sealed class AILinkAction : Object
+    {
+        private static readonly IntPtr NativeFieldInfoPtr__aiId;
+        
+        private static readonly IntPtr NativeFieldInfoPtr__linkedAI;
+        
+        private static readonly IntPtr NativeMethodInfoPtr__ctor_Internal_Void_0;
+        
+        private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_Guid_0;
+        
+        private static readonly IntPtr NativeMethodInfoPtr_get_aiId_Public_Guid_0;
+        
+        private static readonly IntPtr NativeMethodInfoPtr_set_aiId_Public_Void_Guid_0;
+        
+        private static readonly IntPtr NativeMethodInfoPtr_get_linkedAI_Internal_IUtilityAI_0;
+        
+        private static readonly IntPtr NativeMethodInfoPtr_Execute_Public_Virtual_Final_New_Void_IAIContext_0;
+        
+        private static readonly IntPtr NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0;
+        /// <summary>
+        /// Allocates a fresh native AILinkAction, then lets the constructor body run its native
+        /// constructor on it.
+        /// </summary>
+        public unsafe AILinkAction() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr))
+        {
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+        }
+        /// <summary>
+        /// Unboxes the returned Guid and copies it out; the result is a copy, so changing it does
+        /// not affect the native object.
+        /// </summary>
+        public unsafe Il2CppSystem.Guid aiId { get { IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+IntPtr num;
+var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_aiId_Public_Guid_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out num); Il2CppException.RaiseExceptionIfNecessary(num); return *(Il2CppSystem.Guid*) IL2CPP.il2cpp_object_unbox(result); } }
+        public unsafe IUtilityAI linkedAI { get { IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+IntPtr num;
+// A zero pointer from the native getter becomes null; otherwise the pointer is wrapped without a
+// type check.
+var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_linkedAI_Internal_IUtilityAI_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out num); Il2CppException.RaiseExceptionIfNecessary(num); return result == IntPtr.Zero ? null : new IUtilityAI(pointer: result); } }
+        public unsafe void Execute(IAIContext context)
+        {
+            // Throws before the call if this wrapper has no native object; the argument itself may
+            // be null.
+            IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            var intPtr  = stackalloc IntPtr[1];
+            *intPtr = IL2CPP.Il2CppObjectBaseToPtr(context);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Execute_Public_Virtual_Final_New_Void_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) intPtr, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+        }
+        public unsafe IAction Select(IAIContext context)
+        {
+            IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            var intPtr  = stackalloc IntPtr[1];
+            *intPtr = IL2CPP.Il2CppObjectBaseToPtr(context);
+            var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) intPtr, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+
+            // A zero result, meaning the native Select chose no action, maps to null.
+            return intPtr2 == IntPtr.Zero ? null : new IAction(pointer: intPtr2);
+        }
+        static AILinkAction()
+        {
+            // The class pointer must be resolved and its static constructor run before any field
+            // or method lookups below, because they all take this pointer.
+            Il2CppClassPointerStore<AILinkAction>.NativeClassPtr = IL2CPP.GetIl2CppClass("TalraVik.dll", "TalraVik", "AILinkAction");
+            IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr);
+            NativeFieldInfoPtr__aiId = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, "_aiId");
+            NativeFieldInfoPtr__linkedAI = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, "_linkedAI");
+            // Methods are found by metadata token, so these numbers must match the loaded
+            // TalraVik.dll; a rebuilt library with different tokens would bind the wrong method or
+            // none.
+            NativeMethodInfoPtr__ctor_Internal_Void_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, 100663477);
+            NativeMethodInfoPtr__ctor_Public_Void_Guid_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, 100663478);
+            NativeMethodInfoPtr_get_aiId_Public_Guid_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, 100663479);
+            NativeMethodInfoPtr_set_aiId_Public_Void_Guid_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, 100663480);
+            NativeMethodInfoPtr_get_linkedAI_Internal_IUtilityAI_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, 100663481);
+            NativeMethodInfoPtr_Execute_Public_Virtual_Final_New_Void_IAIContext_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, 100663482);
+            NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, 100663483);
+        }
+        /// <summary>
+        /// Wrapper for the nested native type AILinkAction.BrokenLink; its id and Select both call
+        /// into native code.
+        /// </summary>
+        public class BrokenLink : Object
+        {
+            private static readonly IntPtr NativeMethodInfoPtr_get_id_Public_Virtual_Final_New_Guid_0;
+            
+            private static readonly IntPtr NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0;
+            
+            private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_0;
+            public virtual unsafe Il2CppSystem.Guid id { get { IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+IntPtr num;
+var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_id_Public_Virtual_Final_New_Guid_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out num); Il2CppException.RaiseExceptionIfNecessary(num); return *(Il2CppSystem.Guid*) IL2CPP.il2cpp_object_unbox(result); } }
+            public virtual unsafe IAction Select(IAIContext context)
+            {
+                IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                var intPtr  = stackalloc IntPtr[1];
+                *intPtr = IL2CPP.Il2CppObjectBaseToPtr(context);
+                var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) intPtr, out var exc);
+                Il2CppException.RaiseExceptionIfNecessary(exc);
+
+                return intPtr2 == IntPtr.Zero ? null : new IAction(pointer: intPtr2);
+            }
+            public unsafe BrokenLink() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<BrokenLink>.NativeClassPtr))
+            {
+                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
+                Il2CppException.RaiseExceptionIfNecessary(exc);
+            }
+            static BrokenLink()
+            {
+                // BrokenLink is resolved as a nested type of AILinkAction, so reading
+                // AILinkAction's class pointer here runs AILinkAction's static constructor first.
+                Il2CppClassPointerStore<BrokenLink>.NativeClassPtr = IL2CPP.GetIl2CppNestedType(Il2CppClassPointerStore<AILinkAction>.NativeClassPtr, "BrokenLink");
+                IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<BrokenLink>.NativeClassPtr);
+                NativeMethodInfoPtr_get_id_Public_Virtual_Final_New_Guid_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<BrokenLink>.NativeClassPtr, 100663975);
+                NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<BrokenLink>.NativeClassPtr, 100663976);
+                NativeMethodInfoPtr__ctor_Public_Void_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<BrokenLink>.NativeClassPtr, 100663977);
+            }
+            /// <summary>
+            /// Wraps an existing native BrokenLink without running any native constructor.
+            /// </summary>
+            public BrokenLink(IntPtr pointer) : base(pointer)
+            {
+            }
+        }
+        /// <summary>
+        /// Wraps an existing native object without running any native constructor.
+        /// </summary>
+        public AILinkAction(IntPtr pointer) : base(pointer)
+        {
+        }
+        /// <summary>
+        /// Guid is a value type stored inline, so it is read and written directly at the field
+        /// offset with no write barrier.
+        /// </summary>
+        public unsafe Il2CppSystem.Guid _aiId { get { return *(Il2CppSystem.Guid*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__aiId)); } set { *(Il2CppSystem.Guid*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__aiId)) = value; } }
+        /// <summary>
+        /// Reads the raw reference stored at the field's offset in the native object, so no native
+        /// getter runs; a zero pointer becomes null.
+        /// </summary>
+        public unsafe ISelect _linkedAI { get { var intPtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__linkedAI));
+
+return intPtr == IntPtr.Zero ? null : new ISelect(pointer: intPtr); } set { var intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+// Writes go through the GC write barrier rather than a plain pointer store, so the native
+// collector sees the new reference; a plain store could leave the referenced object unmarked.
+IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr) (intPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__linkedAI)), IL2CPP.Il2CppObjectBaseToPtr(value)); } }
+    }
+}
+
+namespace TalraVik
+{
+    /// <summary>
+    /// Static extension helpers bound to native static methods of BasicExtensions.
+    /// </summary>
+    public static class BasicExtensions
+    {
+        private static readonly IntPtr NativeMethodInfoPtr_ExecuteOnce_Public_Static_Boolean_IUtilityAI_IAIContext_0;
+        
+        private static readonly IntPtr NativeMethodInfoPtr_AllQualifiers_Internal_Static_IEnumerable_1_IQualifier_Selector_0;
+        
+        private static readonly IntPtr NativeMethodInfoPtr_IsConnectedTo_Internal_Static_Boolean_Selector_Selector_0;
+        public static unsafe bool ExecuteOnce(this IUtilityAI ai, IAIContext context)
+        {
+            // Each argument slot holds an object pointer; a null managed argument is passed as a
+            // zero pointer, and the native side decides how to handle it.
+            var intPtr  = stackalloc IntPtr[2];
+            *intPtr              = IL2CPP.Il2CppObjectBaseToPtr(ai);
+            *(intPtr + 1) = IL2CPP.Il2CppObjectBaseToPtr(context);
+            // The method is static, so the instance pointer is IntPtr.Zero; arguments go in
+            // declaration order: ai first, then context.
+            var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ExecuteOnce_Public_Static_Boolean_IUtilityAI_IAIContext_0, IntPtr.Zero, (void**) intPtr, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+
+            // The boxed native bool is unboxed and dereferenced with no zero check; this relies on
+            // the native method always returning a boxed value when no exception was raised.
+            return *(bool*) IL2CPP.il2cpp_object_unbox(intPtr2);
+        }
+        public static unsafe IEnumerable<IQualifier> AllQualifiers(this Selector source)
+        {
+            var intPtr  = stackalloc IntPtr[1];
+            *intPtr = IL2CPP.Il2CppObjectBaseToPtr(source);
+            var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_AllQualifiers_Internal_Static_IEnumerable_1_IQualifier_Selector_0, IntPtr.Zero, (void**) intPtr, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+
+            // The native result is an iterator object; it is wrapped as an enumerable only when
+            // the pointer is non-zero.
+            return intPtr2 == IntPtr.Zero ? null : new Il2CppSystem.Collections.Generic.IEnumerable<IQualifier>(pointer: intPtr2);
+        }
+        public static unsafe bool IsConnectedTo(this Selector source, Selector target)
+        {
+            var intPtr  = stackalloc IntPtr[2];
+            *intPtr              = IL2CPP.Il2CppObjectBaseToPtr(source);
+            *(intPtr + 1) = IL2CPP.Il2CppObjectBaseToPtr(target);
+            // Static call with no instance; source and target are passed in that order, so
+            // swapping them changes the question asked.
+            var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsConnectedTo_Internal_Static_Boolean_Selector_Selector_0, IntPtr.Zero, (void**) intPtr, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+
+            return *(bool*) IL2CPP.il2cpp_object_unbox(intPtr2);
+        }
+        /// <summary>
+        /// Maps to the native compiler-generated iterator class for AllQualifiers, whose native
+        /// name cannot be written as a C# identifier.
+        /// </summary>
+        [ObfuscatedName("TalraVik.BasicExtensions/<AllQualifiers>d__1")]
+        public sealed class _AllQualifiers_d__1 : Object
+        {
+            private static readonly IntPtr NativeFieldInfoPtr___1__state;
+            
+            private static readonly IntPtr NativeFieldInfoPtr___2__current;
+            
+            private static readonly IntPtr NativeFieldInfoPtr___l__initialThreadId;
+            
+            private static readonly IntPtr NativeFieldInfoPtr_source;
+            
+            private static readonly IntPtr NativeFieldInfoPtr___3__source;
+            
+            private static readonly IntPtr NativeFieldInfoPtr__qualifiers_5__2;
+            
+            private static readonly IntPtr NativeFieldInfoPtr__count_5__3;
+            
+            private static readonly IntPtr NativeFieldInfoPtr__i_5__4;
+            
+            private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_Int32_0;
+            
+            private static readonly IntPtr NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0;
+            public unsafe bool MoveNext()
+            {
+                IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                // Advances the native iterator; the state and current fields below change only
+                // through this native call.
+                var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
+                Il2CppException.RaiseExceptionIfNecessary(exc);
+
+                return *(bool*) IL2CPP.il2cpp_object_unbox(intPtr2);
+            }
+            public _AllQualifiers_d__1(IntPtr pointer) : base(pointer)
+            {
+            }
+            /// <summary>
+            /// Reads and writes the iterator's state directly in native memory, so writing it
+            /// bypasses MoveNext's own control of the state.
+            /// </summary>
+            public unsafe int __1__state { get { return *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state)); } set { *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state)) = value; } }
+            public unsafe IQualifier __2__current { get { var intPtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___2__current));
+
+return intPtr == IntPtr.Zero ? null : new IQualifier(pointer: intPtr); } set { var intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr) (intPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___2__current)), IL2CPP.Il2CppObjectBaseToPtr(value)); } }
+            public unsafe int __l__initialThreadId { get { return *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___l__initialThreadId)); } set { *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___l__initialThreadId)) = value; } }
+            public unsafe Selector source { get { var intPtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_source));
+
+return intPtr == IntPtr.Zero ? null : new Selector(pointer: intPtr); } set { var intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr) (intPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_source)), IL2CPP.Il2CppObjectBaseToPtr(value)); } }
+            public unsafe Selector __3__source { get { var intPtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___3__source));
+
+return intPtr == IntPtr.Zero ? null : new Selector(pointer: intPtr); } set { var intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr) (intPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___3__source)), IL2CPP.Il2CppObjectBaseToPtr(value)); } }
+            public unsafe List<IQualifier> _qualifiers_5__2 { get { var intPtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__qualifiers_5__2));
+
+// Writes a List reference through the write barrier, like the other reference fields here.
+return intPtr == IntPtr.Zero ? null : new List<IQualifier>(pointer: intPtr); } set { var intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr) (intPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__qualifiers_5__2)), IL2CPP.Il2CppObjectBaseToPtr(value)); } }
+            public unsafe int _count_5__3 { get { return *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__count_5__3)); } set { *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__count_5__3)) = value; } }
+            public unsafe int _i_5__4 { get { return *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__i_5__4)); } set { *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__i_5__4)) = value; } }
+        }
+    }
+}
