@@ -12,6 +12,12 @@ namespace TalraVik
 		{
 		}
 
+		public AICategoryAttribute(string name, int sortOrder)
+		{
+			this.name = name;
+			this.sortOrder = sortOrder;
+		}
+
 		public string name { get; private set; }
 
 		public int sortOrder { get; private set; }

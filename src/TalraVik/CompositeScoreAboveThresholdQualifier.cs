@@ -47,7 +47,7 @@ public class CompositeScoreAboveThresholdQualifier : CompositeQualifier
 		IntPtr* intPtr = stackalloc IntPtr[2];
 		*intPtr = IL2CPP.Il2CppObjectBaseToPtr(context);
 		intPtr[1] = IL2CPP.Il2CppObjectBaseToPtr(scorers);
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref idx);
+		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out idx);
 		Il2CppException.RaiseExceptionIfNecessary(idx);
 		// The float comes back boxed, so unboxing gives a pointer to read it from.
 		return Unsafe.Read<float>((void*)IL2CPP.il2cpp_object_unbox(intPtr2));
@@ -57,7 +57,7 @@ public class CompositeScoreAboveThresholdQualifier : CompositeQualifier
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CompositeScoreAboveThresholdQualifier>.NativeClassPtr))
 	{
 		IntPtr idx = default(IntPtr);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref idx);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out idx);
 		Il2CppException.RaiseExceptionIfNecessary(idx);
 	}
 

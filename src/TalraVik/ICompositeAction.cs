@@ -21,7 +21,7 @@ public class ICompositeAction : Il2CppObjectBase
 			IntPtr intPtr = default(IntPtr);
 			// The bound method is abstract, so the implementing object's own override is resolved
 			// first and then invoked.
-			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_isConnector_Public_Abstract_Virtual_New_Boolean_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
+			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_isConnector_Public_Abstract_Virtual_New_Boolean_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 			// The boxed bool is unboxed and read in place.
 			return Unsafe.Read<bool>((void*)IL2CPP.il2cpp_object_unbox(intPtr2));

@@ -211,6 +211,15 @@ namespace TalraVik
 
             return *(bool*) IL2CPP.il2cpp_object_unbox(intPtr2);
         }
+        static BasicExtensions()
+        {
+            // A static class cannot be a type argument, so its class pointer stays local here.
+            var classPtr = IL2CPP.GetIl2CppClass("TalraVik.dll", "TalraVik", "BasicExtensions");
+            IL2CPP.il2cpp_runtime_class_init(classPtr);
+            NativeMethodInfoPtr_ExecuteOnce_Public_Static_Boolean_IUtilityAI_IAIContext_0 = IL2CPP.GetIl2CppMethod(classPtr, false, "ExecuteOnce", "System.Boolean", new string[] { "TalraVik.IUtilityAI", "TalraVik.IAIContext" });
+            NativeMethodInfoPtr_AllQualifiers_Internal_Static_IEnumerable_1_IQualifier_Selector_0 = IL2CPP.GetIl2CppMethod(classPtr, false, "AllQualifiers", "System.Collections.Generic.IEnumerable<TalraVik.IQualifier>", new string[] { "TalraVik.Selector" });
+            NativeMethodInfoPtr_IsConnectedTo_Internal_Static_Boolean_Selector_Selector_0 = IL2CPP.GetIl2CppMethod(classPtr, false, "IsConnectedTo", "System.Boolean", new string[] { "TalraVik.Selector", "TalraVik.Selector" });
+        }
         /// <summary>
         /// Maps to the native compiler-generated iterator class for AllQualifiers, whose native
         /// name cannot be written as a C# identifier.
@@ -246,6 +255,21 @@ namespace TalraVik
                 Il2CppException.RaiseExceptionIfNecessary(exc);
 
                 return *(bool*) IL2CPP.il2cpp_object_unbox(intPtr2);
+            }
+            static _AllQualifiers_d__1()
+            {
+                Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr = IL2CPP.GetIl2CppNestedType(IL2CPP.GetIl2CppClass("TalraVik.dll", "TalraVik", "BasicExtensions"), "<AllQualifiers>d__1");
+                IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr);
+                NativeFieldInfoPtr___1__state = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, "<>1__state");
+                NativeFieldInfoPtr___2__current = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, "<>2__current");
+                NativeFieldInfoPtr___l__initialThreadId = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, "<>l__initialThreadId");
+                NativeFieldInfoPtr_source = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, "source");
+                NativeFieldInfoPtr___3__source = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, "<>3__source");
+                NativeFieldInfoPtr__qualifiers_5__2 = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, "<qualifiers>5__2");
+                NativeFieldInfoPtr__count_5__3 = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, "<count>5__3");
+                NativeFieldInfoPtr__i_5__4 = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, "<i>5__4");
+                NativeMethodInfoPtr__ctor_Public_Void_Int32_0 = IL2CPP.GetIl2CppMethod(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, false, ".ctor", "System.Void", new string[] { "System.Int32" });
+                NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0 = IL2CPP.GetIl2CppMethod(Il2CppClassPointerStore<_AllQualifiers_d__1>.NativeClassPtr, false, "MoveNext", "System.Boolean", new string[0]);
             }
             public _AllQualifiers_d__1(IntPtr pointer) : base(pointer)
             {

@@ -1,13 +1,11 @@
 using System;
 using Il2CppInterop.Runtime;
 using TalraVik.Serialization;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 using TalraVik;
 using TalraVik.Visualization;
-using Il2CppSystem.Collections;
 
 namespace TalraVik.Visualization;
 
