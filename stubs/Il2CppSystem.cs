@@ -90,7 +90,9 @@ namespace Il2CppSystem
 	/// <summary>The native Guid, 16 bytes inline.</summary>
 	public struct Guid
 	{
+#pragma warning disable CS0169 // read and written through pointers only
 		private long low, high;
+#pragma warning restore CS0169
 	}
 
 	public struct RuntimeTypeHandle
