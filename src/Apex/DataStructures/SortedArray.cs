@@ -73,10 +73,45 @@ namespace Apex.DataStructures
 
     public void AddRange(IIndexable<T> items)
     {
+      int count = items.count;
+      for (int i = 0; i < count; i++)
+      {
+        Insert(items[i]);
+      }
     }
 
     public void AddRange(IEnumerable<T> items)
     {
+      foreach (T item in items)
+      {
+        Insert(item);
+      }
+    }
+
+    private void Insert(T item)
+    {
+      EnsureCapacity(_used + 1);
+
+      // The item goes after every item that sorts before it or equal to it, so items that compare
+      // equal keep their order of arrival.
+      int low = 0;
+      int high = _used;
+      while (low < high)
+      {
+        int mid = (low + high) / 2;
+        if (_sortComparer.Compare(_items[mid], item) <= 0)
+        {
+          low = mid + 1;
+        }
+        else
+        {
+          high = mid;
+        }
+      }
+
+      Array.Copy(_items, low, _items, low + 1, _used - low);
+      _items[low] = item;
+      _used++;
     }
 
     public virtual void Clear()
