@@ -1,7 +1,7 @@
 // Stand-in for the game's native runtime: not the real host. It keeps a small native object model in
 // unmanaged memory (classes, fields, objects, strings, boxes, arrays, delegates, exceptions) so that
 // the proxies' pointer code runs as written, and gives the host's part (the game's native method
-// bodies) one small API: SetBody, Override, Box, InvocationList.
+// bodies) one small API: SetBody, Override, Box, ReadArray, InvocationList.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -217,10 +217,11 @@ public static unsafe class Runtime
 		}
 	}
 
+	/// <summary>A zeroed object with room for every field known so far, and for a few the host adds later.</summary>
 	internal static nint NewObject(nint klass, int dataSize = 0)
 	{
 		Get(klass);
-		nint obj = Alloc(Math.Max(nextOffset, HeaderSize + dataSize) + FieldSlot);
+		nint obj = Alloc(Math.Max(nextOffset, HeaderSize + dataSize) + 8 * FieldSlot);
 		*(nint*)obj = klass;
 		return obj;
 	}
@@ -273,7 +274,8 @@ public static unsafe class Runtime
 		return array;
 	}
 
-	internal static nint[] ReadArray(nint array)
+	/// <summary>Host side: the elements of a native array.</summary>
+	public static nint[] ReadArray(nint array)
 	{
 		nint[] items = new nint[*(long*)(array + HeaderSize + 8)];
 		for (int i = 0; i < items.Length; i++)

@@ -1,5 +1,6 @@
 using System;
 using Il2CppInterop.Runtime;
+using Il2CppInterop.Runtime.Runtime;
 using Xunit;
 
 namespace TalraVik.Tests;
@@ -21,7 +22,7 @@ public unsafe class QualifierTests
 		Host.Body<FixedScoreQualifier>(FixedScore, (self, args) =>
 		{
 			seen = (nint)args[0];
-			return Host.Box(Host.Field<FixedScoreQualifier, float>(self, "score"));
+			return Host.Box(Host.Field<float>(self, "score"));
 		});
 		FixedScoreQualifier qualifier = NewFixed();
 		qualifier.score = 0.7f;
@@ -54,10 +55,55 @@ public unsafe class QualifierTests
 	[Fact]
 	public void Score_through_a_QualifierBase_reference_reaches_the_override_of_the_objects_class()
 	{
-		Host.Override<FixedScoreQualifier, QualifierBase>(BaseScore, (self, args) => Host.Box(Host.Field<FixedScoreQualifier, float>(self, "score") * 2));
+		Host.Override<FixedScoreQualifier, QualifierBase>(BaseScore, (self, args) => Host.Box(Host.Field<float>(self, "score") * 2));
 		QualifierBase qualifier = new QualifierBase(NewFixed().Pointer);
 		new FixedScoreQualifier(qualifier.Pointer).score = 0.25f;
 
 		Assert.Equal(0.5f, qualifier.Score(Host.New<IAIContext>()));
+	}
+
+	[Fact]
+	public void DefaultQualifier_reads_its_score_through_the_native_getter_and_scores_with_it()
+	{
+		Host.Body<DefaultQualifier>(100663536, (self, args) => Host.Box(Host.Field<float>(self, "<score>k__BackingField")));
+		Host.Body<DefaultQualifier>(100663538, (self, args) => Host.Box(Host.Field<float>(self, "<score>k__BackingField") + (Host.Arg(args, 0) == 0 ? 0 : 1)));
+		DefaultQualifier qualifier = Host.New<DefaultQualifier>();
+		qualifier._score_k__BackingField = 0.25f;
+
+		Assert.Equal(0.25f, qualifier.score);
+		Assert.Equal(1.25f, qualifier.Score(Host.New<IAIContext>()));
+		Assert.Equal(0.25f, qualifier.Score(null));
+	}
+
+	[Fact]
+	public void QualifierBase_reads_isDisabled_and_sets_then_reads_back_its_action()
+	{
+		Host.Body<QualifierBase>(100663584, (self, args) => Host.Box(Host.Field<bool>(self, "<isDisabled>k__BackingField")));
+		Host.Body<QualifierBase>(100663586, (self, args) => Host.Field<nint>(self, "<action>k__BackingField"));
+		Host.Body<QualifierBase>(100663587, (self, args) => Host.Field<nint>(self, "<action>k__BackingField") = Host.Arg(args, 0));
+		QualifierBase qualifier = new QualifierBase(Host.New<FixedScoreQualifier>().Pointer);
+		IAction action = Host.New<IAction>();
+
+		qualifier._isDisabled_k__BackingField = true;
+		Assert.True(qualifier.isDisabled);
+		qualifier.action = action;
+		Assert.Equal(action.Pointer, qualifier.action.Pointer);
+		Assert.Equal(action.Pointer, qualifier._action_k__BackingField.Pointer);
+		qualifier.action = null;
+		Assert.Null(qualifier.action);
+	}
+
+	[Fact]
+	public void The_IQualifier_proxies_reach_the_implementation_of_the_objects_class()
+	{
+		FixedScoreQualifier fixedScore = Host.New<FixedScoreQualifier>();
+		fixedScore.score = 0.4f;
+		NativeMethod score = (self, args) => Host.Box(Host.Field<float>(self, "score"));
+		Runtime.Override(Host.Class<FixedScoreQualifier>(), IL2CPP.GetIl2CppMethod(Host.Class<IQualifier>(), false, "Score", "System.Single", new[] { "TalraVik.IAIContext" }), score);
+		Runtime.Override(Host.Class<FixedScoreQualifier>(), IL2CPP.GetIl2CppMethod(Host.Class<IDefaultQualifier>(), false, "get_score", "System.Single", new string[0]), score);
+
+		Assert.Equal(0.4f, new IQualifier(fixedScore.Pointer).Score(null));
+		Assert.Equal(0.4f, new IDefaultQualifier(fixedScore.Pointer).score);
+		Assert.Throws<Il2CppException>(() => new IQualifier(Host.New<DefaultQualifier>().Pointer).Score(null));
 	}
 }
