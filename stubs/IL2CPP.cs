@@ -60,7 +60,7 @@ public static unsafe class IL2CPP
 
 	public static nint il2cpp_object_unbox(nint obj) => NativeRuntime.Unbox(obj);
 
-	public static nint il2cpp_value_box(nint klass, nint data) => NativeRuntime.BoxValue(klass, (void*)data);
+	public static nint il2cpp_value_box(nint klass, nint data) => NativeRuntime.BoxValue(klass, (void*)data, NativeRuntime.ValueSize(klass));
 
 	public static uint il2cpp_field_get_offset(nint field) => (uint)NativeRuntime.FieldOffset(field);
 

@@ -237,16 +237,15 @@ public static unsafe class Runtime
 		return c.Managed != null && c.Managed.IsEnum ? Marshal.SizeOf(Enum.GetUnderlyingType(c.Managed)) : FieldSlot;
 	}
 
-	internal static nint BoxValue(nint klass, void* data)
+	internal static nint BoxValue(nint klass, void* data, int size)
 	{
-		int size = ValueSize(klass);
 		nint box = NewObject(klass, size);
 		Buffer.MemoryCopy(data, (void*)(box + HeaderSize), size, size);
 		return box;
 	}
 
 	/// <summary>Host side: boxes a value in the native class of its type.</summary>
-	public static nint Box<T>(T value) where T : unmanaged => BoxValue(Il2CppClassPointerStore<T>.NativeClassPtr, &value);
+	public static nint Box<T>(T value) where T : unmanaged => BoxValue(Il2CppClassPointerStore<T>.NativeClassPtr, &value, sizeof(T));
 
 	internal static nint Unbox(nint obj) => obj == 0 ? throw new NullReferenceException("unboxing a null native object") : obj + HeaderSize;
 
