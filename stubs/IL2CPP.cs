@@ -112,7 +112,7 @@ public static class Il2CppClassPointerStore<T>
 	static Il2CppClassPointerStore()
 	{
 		Type type = typeof(T);
-		if (type.IsPrimitive || type == typeof(string) || type == typeof(object))
+		if (type.IsPrimitive || type == typeof(string))
 		{
 			NativeClassPtr = NativeRuntime.ClassFor("System." + type.Name);
 			return;

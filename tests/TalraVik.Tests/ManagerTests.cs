@@ -31,6 +31,9 @@ public unsafe class ManagerTests
 		Assert.Equal(clients.Pointer, AIManager._aiClients.Pointer);
 		AIManager._aiClients = null;
 		Assert.Null(AIManager._aiClients);
+		Host.Body<AIManager.__c>(100663973, (self, args) => Host.Field<int>(self, "constructed") = 1);
+		AIManager.__c.__9 = new AIManager.__c();
+		Assert.Equal(1, Host.Field<int>(AIManager.__c.__9.Pointer, "constructed"));
 	}
 
 	[Fact]
