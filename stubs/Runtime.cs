@@ -47,7 +47,7 @@ public static unsafe class Runtime
 		["System.Boolean"] = 1, ["System.Byte"] = 1, ["System.SByte"] = 1, ["System.Char"] = 2,
 		["System.Int16"] = 2, ["System.UInt16"] = 2, ["System.Int32"] = 4, ["System.UInt32"] = 4,
 		["System.Single"] = 4, ["System.Int64"] = 8, ["System.UInt64"] = 8, ["System.Double"] = 8,
-		["System.IntPtr"] = 8, ["System.UIntPtr"] = 8, ["System.Guid"] = 16, ["Il2CppSystem.Guid"] = 16,
+		["System.IntPtr"] = 8, ["System.UIntPtr"] = 8, ["Il2CppSystem.Guid"] = 16,
 	};
 
 	private static nint Alloc(int size) => (nint)NativeMemory.AllocZeroed((nuint)size);
