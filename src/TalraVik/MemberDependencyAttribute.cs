@@ -3,7 +3,6 @@ using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.Runtime;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppOperator = Apex.CompareOperator;
 
 namespace TalraVik
 {
@@ -63,29 +62,28 @@ namespace TalraVik
                     // The result is discarded, but the call throws if this wrapper has no native
                     // object, before the invoke is attempted.
                     IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                    System.IntPtr ptr1;
+                    System.IntPtr exc;
                     // The getter takes no arguments, so a null argument array is passed.
-                    byte* stack_ptr_to_local_ptr = null;
+                    byte* args = null;
                     // Any native exception is turned into a managed one here, before the returned
                     // pointer is used.
-                    System.IntPtr ed = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_dependsOn_Public_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)stack_ptr_to_local_ptr, out ptr1);Il2CppException.RaiseExceptionIfNecessary(ptr1);
+                    System.IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_dependsOn_Public_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);Il2CppException.RaiseExceptionIfNecessary(exc);
                     // Copies the native string into a new managed string.
-                    return IL2CPP.Il2CppStringToManaged(ed);
+                    return IL2CPP.Il2CppStringToManaged(result);
                 
             }
             set
             {
                 
                     IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                    System.IntPtr ptr1;
+                    System.IntPtr exc;
                     // One 8-byte slot per argument, so 1 * 8 = 8 bytes here; on a 32-bit process
                     // the pointer fills only the first 4.
-                    byte* stack_ptr_to_local_ptr = stackalloc byte[1 * 8];
-                    *((System.IntPtr*)(stack_ptr_to_local_ptr + ((ulong)0 * (ulong)8))) = System.IntPtr.Size == 4 ? (System.IntPtr)IL2CPP.ManagedStringToIl2Cpp(value).ToPointer() : IL2CPP.ManagedStringToIl2Cpp(value);
+                    byte* args = stackalloc byte[1 * 8];
+                    *(System.IntPtr*)args = IL2CPP.ManagedStringToIl2Cpp(value);
                     // The native setter is private, but invoking it through the runtime is not
                     // limited by that visibility.
-                    System.IntPtr ee = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_dependsOn_Private_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)stack_ptr_to_local_ptr, out ptr1);Il2CppException.RaiseExceptionIfNecessary(ptr1);
-                    return;
+                    IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_dependsOn_Private_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);Il2CppException.RaiseExceptionIfNecessary(exc);
                 
             }
         }
@@ -96,22 +94,21 @@ namespace TalraVik
             {
                 
                     IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                    System.IntPtr ptr1;
-                    byte* stack_ptr_to_local_ptr = null;
-                    System.IntPtr ef = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_value_Public_ValueType_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)stack_ptr_to_local_ptr, out ptr1);Il2CppException.RaiseExceptionIfNecessary(ptr1);
+                    System.IntPtr exc;
+                    byte* args = null;
+                    System.IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_value_Public_ValueType_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);Il2CppException.RaiseExceptionIfNecessary(exc);
                     // A null native result becomes null; otherwise the boxed native value is
                     // wrapped, and callers must unbox it themselves.
-                    return ef == System.IntPtr.Zero ? null : new Il2CppSystem.ValueType(ef);
+                    return result == System.IntPtr.Zero ? null : new Il2CppSystem.ValueType(result);
             }
             set
             {
                 
                     IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                    System.IntPtr ptr1;
-                    byte* stack_ptr_to_local_ptr = stackalloc byte[1 * 8];
-                    *((System.IntPtr*)(stack_ptr_to_local_ptr + ((ulong)0 * (ulong)8))) = System.IntPtr.Size == 4 ? (System.IntPtr)IL2CPP.Il2CppObjectBaseToPtr(value).ToPointer() : IL2CPP.Il2CppObjectBaseToPtr(value);
-                    IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_value_Private_Void_ValueType_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)stack_ptr_to_local_ptr, out ptr1);Il2CppException.RaiseExceptionIfNecessary(ptr1);
-                    return;
+                    System.IntPtr exc;
+                    byte* args = stackalloc byte[1 * 8];
+                    *(System.IntPtr*)args = IL2CPP.Il2CppObjectBaseToPtr(value);
+                    IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_value_Private_Void_ValueType_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);Il2CppException.RaiseExceptionIfNecessary(exc);
                 
             }
         }
@@ -122,25 +119,25 @@ namespace TalraVik
             {
                 
                     IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                    System.IntPtr ptr1;
-                    byte* stack_ptr_to_local_ptr = null;
-                    System.IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_match_Public_MaskMatch_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)stack_ptr_to_local_ptr, out ptr1);Il2CppException.RaiseExceptionIfNecessary(ptr1);
+                    System.IntPtr exc;
+                    byte* args = null;
+                    System.IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_match_Public_MaskMatch_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);Il2CppException.RaiseExceptionIfNecessary(exc);
                     // The runtime returns value-type results boxed, so the enum is unboxed and
                     // copied out.
-                    return *(Apex.MaskMatch*)IL2CPP.il2cpp_object_unbox(ptr);
+                    return *(Apex.MaskMatch*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
-        public unsafe Il2CppOperator compare
+        public unsafe Apex.CompareOperator compare
         {
             get
             {
                 
                     IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                    System.IntPtr ptr1;
-                    byte* stack_ptr_to_local_ptr = null;
-                    System.IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_compare_Public_CompareOperator_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)stack_ptr_to_local_ptr, out ptr1);Il2CppException.RaiseExceptionIfNecessary(ptr1);
-                    return *(Il2CppOperator*)IL2CPP.il2cpp_object_unbox(ptr);
+                    System.IntPtr exc;
+                    byte* args = null;
+                    System.IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_compare_Public_CompareOperator_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);Il2CppException.RaiseExceptionIfNecessary(exc);
+                    return *(Apex.CompareOperator*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -150,11 +147,11 @@ namespace TalraVik
             {
                 
                     IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                    System.IntPtr ptr1;
-                    byte* stack_ptr_to_local_ptr = null;
-                    System.IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isMask_Public_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)stack_ptr_to_local_ptr, out ptr1);Il2CppException.RaiseExceptionIfNecessary(ptr1);
+                    System.IntPtr exc;
+                    byte* args = null;
+                    System.IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isMask_Public_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);Il2CppException.RaiseExceptionIfNecessary(exc);
                     // The native Boolean is read as a single byte from the unboxed result.
-                    return *(bool*)IL2CPP.il2cpp_object_unbox(ptr);
+                    return *(bool*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -246,7 +243,7 @@ namespace TalraVik
         }
 
         // public CompareOperator <compare>k__BackingField
-        public unsafe Il2CppOperator _compare_k__BackingField
+        public unsafe Apex.CompareOperator _compare_k__BackingField
 		{
 			get
 			{
@@ -255,14 +252,14 @@ namespace TalraVik
 
 				// The enum is stored inline in the object, so it is read straight from the field
 				// address.
-				return *(Il2CppOperator*)(void*)field;
+				return *(Apex.CompareOperator*)(void*)field;
             }
 			set
 			{
 				// Enums hold no references, so a plain write without a GC barrier is enough.
 				IntPtr field = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this)
                     + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__compare_k__BackingField));
-                *(Il2CppOperator*)(void*)field = value;
+                *(Apex.CompareOperator*)(void*)field = value;
             }
 		}
 

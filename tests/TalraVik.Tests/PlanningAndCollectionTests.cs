@@ -134,16 +134,16 @@ public unsafe class PlanningAndCollectionTests
 		Host.Body<SafeDynamicArray<int>>(100663316, (self, args) => Host.Box(Host.Field<int>(Host.Field<nint>(self, "_array"), "count")));
 		Host.Body<SafeDynamicArray<int>>(100663321, (self, args) => Host.Field<int>(Host.Field<nint>(self, "_array"), "count") = 0);
 		var array = new SafeDynamicArray<int>(source);
-		var generic = Host.New<SafeDynamicArray<int>.ObjectCompilerGeneratedNPrivateSealedIEnumerator1TIDisposableIEnumeratorInTSa1ObTInInTUnique>();
-		var boxed = Host.New<SafeDynamicArray<int>.ObjectCompilerGeneratedNPrivateSealedIEnumerator1ObjectIDisposableIEnumeratorInObSa1TInObInObUnique>();
+		var generic = Host.New<SafeDynamicArray<int>._IEnumerable_T_GetEnumerator_d__11>();
+		var boxed = Host.New<SafeDynamicArray<int>._IEnumerable_GetEnumerator_d__12>();
 		// Both iterators yield the squares of 0 .. count - 1, the generic one inline, the other boxed.
-		Host.Body<SafeDynamicArray<int>.ObjectCompilerGeneratedNPrivateSealedIEnumerator1TIDisposableIEnumeratorInTSa1ObTInInTUnique>(100663935, (self, args) =>
+		Host.Body<SafeDynamicArray<int>._IEnumerable_T_GetEnumerator_d__11>(100663935, (self, args) =>
 		{
 			int i = Host.Field<int>(self, "<i>5__3")++;
 			Host.Field<int>(self, "<>2__current") = i * i;
 			return Host.Box(i < Host.Field<int>(self, "<count>5__2"));
 		});
-		Host.Body<SafeDynamicArray<int>.ObjectCompilerGeneratedNPrivateSealedIEnumerator1ObjectIDisposableIEnumeratorInObSa1TInObInObUnique>(100663941, (self, args) =>
+		Host.Body<SafeDynamicArray<int>._IEnumerable_GetEnumerator_d__12>(100663941, (self, args) =>
 		{
 			int i = Host.Field<int>(self, "<i>5__3")++;
 			Host.Field<nint>(self, "<>2__current") = Host.Box(i * i);

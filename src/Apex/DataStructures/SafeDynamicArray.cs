@@ -127,7 +127,7 @@ namespace Apex.DataStructures
 		/// named by the attribute, and the wrapper keeps this readable name.
 		/// </summary>
 		[ObfuscatedName("Apex.DataStructures.SafeDynamicArray`1/<System-Collections-Generic-IEnumerable<T>-GetEnumerator>d__11")]
-		public sealed class ObjectCompilerGeneratedNPrivateSealedIEnumerator1TIDisposableIEnumeratorInTSa1ObTInInTUnique : Il2CppSystem.Object
+		public sealed class _IEnumerable_T_GetEnumerator_d__11 : Il2CppSystem.Object
 		{
 			private static readonly nint NativeFieldInfoPtr___1__state;
 			private static readonly nint NativeFieldInfoPtr___2__current;
@@ -151,7 +151,7 @@ namespace Apex.DataStructures
 				return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(result);
 			}
 
-			static ObjectCompilerGeneratedNPrivateSealedIEnumerator1TIDisposableIEnumeratorInTSa1ObTInInTUnique()
+			static _IEnumerable_T_GetEnumerator_d__11()
 			{
 				// The nested type is found under the outer class pointer. That pointer exists only
 				// after the outer static constructor has run, and naming SafeDynamicArray<T> here
@@ -162,9 +162,9 @@ namespace Apex.DataStructures
 				// The nested iterator is generic over the outer T as well, so it is closed over
 				// the same argument.
 				Il2CppSystem.Type closedType = openType.MakeGenericType(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[] { argumentType }));
-				Il2CppClassPointerStore<ObjectCompilerGeneratedNPrivateSealedIEnumerator1TIDisposableIEnumeratorInTSa1ObTInInTUnique>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(closedType.TypeHandle.value);
+				Il2CppClassPointerStore<_IEnumerable_T_GetEnumerator_d__11>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(closedType.TypeHandle.value);
 
-				nint classPtr = Il2CppClassPointerStore<ObjectCompilerGeneratedNPrivateSealedIEnumerator1TIDisposableIEnumeratorInTSa1ObTInInTUnique>.NativeClassPtr;
+				nint classPtr = Il2CppClassPointerStore<_IEnumerable_T_GetEnumerator_d__11>.NativeClassPtr;
 				IL2CPP.il2cpp_runtime_class_init(classPtr);
 				NativeFieldInfoPtr___1__state = IL2CPP.GetIl2CppField(classPtr, "<>1__state");
 				NativeFieldInfoPtr___2__current = IL2CPP.GetIl2CppField(classPtr, "<>2__current");
@@ -175,7 +175,7 @@ namespace Apex.DataStructures
 				NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0 = IL2CPP.GetIl2CppMethodByToken(classPtr, 100663935);
 			}
 
-			public ObjectCompilerGeneratedNPrivateSealedIEnumerator1TIDisposableIEnumeratorInTSa1ObTInInTUnique(nint pointer) : base(pointer)
+			public _IEnumerable_T_GetEnumerator_d__11(nint pointer) : base(pointer)
 			{
 			}
 
@@ -260,7 +260,7 @@ namespace Apex.DataStructures
 		/// typed as a plain object.
 		/// </summary>
 		[ObfuscatedName("Apex.DataStructures.SafeDynamicArray`1/<System-Collections-IEnumerable-GetEnumerator>d__12")]
-		public sealed class ObjectCompilerGeneratedNPrivateSealedIEnumerator1ObjectIDisposableIEnumeratorInObSa1TInObInObUnique : Il2CppSystem.Object
+		public sealed class _IEnumerable_GetEnumerator_d__12 : Il2CppSystem.Object
 		{
 			private static readonly nint NativeFieldInfoPtr___1__state;
 			private static readonly nint NativeFieldInfoPtr___2__current;
@@ -279,7 +279,7 @@ namespace Apex.DataStructures
 				return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(result);
 			}
 
-			static ObjectCompilerGeneratedNPrivateSealedIEnumerator1ObjectIDisposableIEnumeratorInObSa1TInObInObUnique()
+			static _IEnumerable_GetEnumerator_d__12()
 			{
 				// This resolves the same way as the generic iterator, but from its own nested
 				// native name.
@@ -287,9 +287,9 @@ namespace Apex.DataStructures
 				Il2CppSystem.Type openType = Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(openClass));
 				Il2CppSystem.Type argumentType = Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T>.NativeClassPtr));
 				Il2CppSystem.Type closedType = openType.MakeGenericType(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[] { argumentType }));
-				Il2CppClassPointerStore<ObjectCompilerGeneratedNPrivateSealedIEnumerator1ObjectIDisposableIEnumeratorInObSa1TInObInObUnique>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(closedType.TypeHandle.value);
+				Il2CppClassPointerStore<_IEnumerable_GetEnumerator_d__12>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(closedType.TypeHandle.value);
 
-				nint classPtr = Il2CppClassPointerStore<ObjectCompilerGeneratedNPrivateSealedIEnumerator1ObjectIDisposableIEnumeratorInObSa1TInObInObUnique>.NativeClassPtr;
+				nint classPtr = Il2CppClassPointerStore<_IEnumerable_GetEnumerator_d__12>.NativeClassPtr;
 				IL2CPP.il2cpp_runtime_class_init(classPtr);
 				NativeFieldInfoPtr___1__state = IL2CPP.GetIl2CppField(classPtr, "<>1__state");
 				NativeFieldInfoPtr___2__current = IL2CPP.GetIl2CppField(classPtr, "<>2__current");
@@ -300,7 +300,7 @@ namespace Apex.DataStructures
 				NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0 = IL2CPP.GetIl2CppMethodByToken(classPtr, 100663941);
 			}
 
-			public ObjectCompilerGeneratedNPrivateSealedIEnumerator1ObjectIDisposableIEnumeratorInObSa1TInObInObUnique(nint pointer) : base(pointer)
+			public _IEnumerable_GetEnumerator_d__12(nint pointer) : base(pointer)
 			{
 			}
 
