@@ -41,33 +41,33 @@ namespace TalraVik
         /// not affect the native object.
         /// </summary>
         public unsafe Il2CppSystem.Guid aiId { get { IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-IntPtr num;
-var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_aiId_Public_Guid_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out num); Il2CppException.RaiseExceptionIfNecessary(num); return *(Il2CppSystem.Guid*) IL2CPP.il2cpp_object_unbox(result); } }
+IntPtr exc;
+var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_aiId_Public_Guid_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc); Il2CppException.RaiseExceptionIfNecessary(exc); return *(Il2CppSystem.Guid*) IL2CPP.il2cpp_object_unbox(result); } }
         public unsafe IUtilityAI linkedAI { get { IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-IntPtr num;
+IntPtr exc;
 // A zero pointer from the native getter becomes null; otherwise the pointer is wrapped without a
 // type check.
-var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_linkedAI_Internal_IUtilityAI_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out num); Il2CppException.RaiseExceptionIfNecessary(num); return result == IntPtr.Zero ? null : new IUtilityAI(pointer: result); } }
+var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_linkedAI_Internal_IUtilityAI_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc); Il2CppException.RaiseExceptionIfNecessary(exc); return result == IntPtr.Zero ? null : new IUtilityAI(pointer: result); } }
         public unsafe void Execute(IAIContext context)
         {
             // Throws before the call if this wrapper has no native object; the argument itself may
             // be null.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            var intPtr  = stackalloc IntPtr[1];
-            *intPtr = IL2CPP.Il2CppObjectBaseToPtr(context);
-            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Execute_Public_Virtual_Final_New_Void_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) intPtr, out var exc);
+            var args = stackalloc IntPtr[1];
+            *args = IL2CPP.Il2CppObjectBaseToPtr(context);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Execute_Public_Virtual_Final_New_Void_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
         public unsafe IAction Select(IAIContext context)
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            var intPtr  = stackalloc IntPtr[1];
-            *intPtr = IL2CPP.Il2CppObjectBaseToPtr(context);
-            var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) intPtr, out var exc);
+            var args = stackalloc IntPtr[1];
+            *args = IL2CPP.Il2CppObjectBaseToPtr(context);
+            var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
 
             // A zero result, meaning the native Select chose no action, maps to null.
-            return intPtr2 == IntPtr.Zero ? null : new IAction(pointer: intPtr2);
+            return result == IntPtr.Zero ? null : new IAction(pointer: result);
         }
         static AILinkAction()
         {
@@ -100,17 +100,17 @@ var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_linkedAI_Inter
             
             private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_0;
             public virtual unsafe Il2CppSystem.Guid id { get { IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-IntPtr num;
-var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_id_Public_Virtual_Final_New_Guid_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out num); Il2CppException.RaiseExceptionIfNecessary(num); return *(Il2CppSystem.Guid*) IL2CPP.il2cpp_object_unbox(result); } }
+IntPtr exc;
+var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_id_Public_Virtual_Final_New_Guid_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc); Il2CppException.RaiseExceptionIfNecessary(exc); return *(Il2CppSystem.Guid*) IL2CPP.il2cpp_object_unbox(result); } }
             public virtual unsafe IAction Select(IAIContext context)
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                var intPtr  = stackalloc IntPtr[1];
-                *intPtr = IL2CPP.Il2CppObjectBaseToPtr(context);
-                var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) intPtr, out var exc);
+                var args = stackalloc IntPtr[1];
+                *args = IL2CPP.Il2CppObjectBaseToPtr(context);
+                var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Select_Public_Virtual_Final_New_IAction_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out var exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
 
-                return intPtr2 == IntPtr.Zero ? null : new IAction(pointer: intPtr2);
+                return result == IntPtr.Zero ? null : new IAction(pointer: result);
             }
             public unsafe BrokenLink() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<BrokenLink>.NativeClassPtr))
             {

@@ -20,40 +20,40 @@ namespace TalraVik
         {
             // Each argument slot holds an object pointer; a null managed argument is passed as a
             // zero pointer, and the native side decides how to handle it.
-            var intPtr  = stackalloc IntPtr[2];
-            *intPtr              = IL2CPP.Il2CppObjectBaseToPtr(ai);
-            *(intPtr + 1) = IL2CPP.Il2CppObjectBaseToPtr(context);
+            var args = stackalloc IntPtr[2];
+            *args = IL2CPP.Il2CppObjectBaseToPtr(ai);
+            *(args + 1) = IL2CPP.Il2CppObjectBaseToPtr(context);
             // The method is static, so the instance pointer is IntPtr.Zero; arguments go in
             // declaration order: ai first, then context.
-            var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ExecuteOnce_Public_Static_Boolean_IUtilityAI_IAIContext_0, IntPtr.Zero, (void**) intPtr, out var exc);
+            var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ExecuteOnce_Public_Static_Boolean_IUtilityAI_IAIContext_0, IntPtr.Zero, (void**) args, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
 
             // The boxed native bool is unboxed and dereferenced with no zero check; this relies on
             // the native method always returning a boxed value when no exception was raised.
-            return *(bool*) IL2CPP.il2cpp_object_unbox(intPtr2);
+            return *(bool*) IL2CPP.il2cpp_object_unbox(result);
         }
         public static unsafe IEnumerable<IQualifier> AllQualifiers(this Selector source)
         {
-            var intPtr  = stackalloc IntPtr[1];
-            *intPtr = IL2CPP.Il2CppObjectBaseToPtr(source);
-            var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_AllQualifiers_Internal_Static_IEnumerable_1_IQualifier_Selector_0, IntPtr.Zero, (void**) intPtr, out var exc);
+            var args = stackalloc IntPtr[1];
+            *args = IL2CPP.Il2CppObjectBaseToPtr(source);
+            var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_AllQualifiers_Internal_Static_IEnumerable_1_IQualifier_Selector_0, IntPtr.Zero, (void**) args, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
 
             // The native result is an iterator object; it is wrapped as an enumerable only when
             // the pointer is non-zero.
-            return intPtr2 == IntPtr.Zero ? null : new Il2CppSystem.Collections.Generic.IEnumerable<IQualifier>(pointer: intPtr2);
+            return result == IntPtr.Zero ? null : new Il2CppSystem.Collections.Generic.IEnumerable<IQualifier>(pointer: result);
         }
         public static unsafe bool IsConnectedTo(this Selector source, Selector target)
         {
-            var intPtr  = stackalloc IntPtr[2];
-            *intPtr              = IL2CPP.Il2CppObjectBaseToPtr(source);
-            *(intPtr + 1) = IL2CPP.Il2CppObjectBaseToPtr(target);
+            var args = stackalloc IntPtr[2];
+            *args = IL2CPP.Il2CppObjectBaseToPtr(source);
+            *(args + 1) = IL2CPP.Il2CppObjectBaseToPtr(target);
             // Static call with no instance; source and target are passed in that order, so
             // swapping them changes the question asked.
-            var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsConnectedTo_Internal_Static_Boolean_Selector_Selector_0, IntPtr.Zero, (void**) intPtr, out var exc);
+            var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsConnectedTo_Internal_Static_Boolean_Selector_Selector_0, IntPtr.Zero, (void**) args, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
 
-            return *(bool*) IL2CPP.il2cpp_object_unbox(intPtr2);
+            return *(bool*) IL2CPP.il2cpp_object_unbox(result);
         }
         static BasicExtensions()
         {
@@ -95,10 +95,10 @@ namespace TalraVik
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // Advances the native iterator; the state and current fields below change only
                 // through this native call.
-                var intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
+                var result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
 
-                return *(bool*) IL2CPP.il2cpp_object_unbox(intPtr2);
+                return *(bool*) IL2CPP.il2cpp_object_unbox(result);
             }
             static _AllQualifiers_d__1()
             {

@@ -43,22 +43,22 @@ public class CompositeScoreAboveThresholdQualifier : CompositeQualifier
 	public unsafe override float Score(IAIContext context, Il2CppSystem.Collections.Generic.IList<IContextualScorer> scorers)
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr idx = default(IntPtr);
-		IntPtr* intPtr = stackalloc IntPtr[2];
-		*intPtr = IL2CPP.Il2CppObjectBaseToPtr(context);
-		intPtr[1] = IL2CPP.Il2CppObjectBaseToPtr(scorers);
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out idx);
-		Il2CppException.RaiseExceptionIfNecessary(idx);
+		IntPtr exc = default(IntPtr);
+		IntPtr* args = stackalloc IntPtr[2];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(context);
+		args[1] = IL2CPP.Il2CppObjectBaseToPtr(scorers);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The float comes back boxed, so unboxing gives a pointer to read it from.
-		return Unsafe.Read<float>((void*)IL2CPP.il2cpp_object_unbox(intPtr2));
+		return Unsafe.Read<float>((void*)IL2CPP.il2cpp_object_unbox(result));
 	}
 
 	public unsafe CompositeScoreAboveThresholdQualifier()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CompositeScoreAboveThresholdQualifier>.NativeClassPtr))
 	{
-		IntPtr idx = default(IntPtr);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out idx);
-		Il2CppException.RaiseExceptionIfNecessary(idx);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	static CompositeScoreAboveThresholdQualifier()

@@ -19,13 +19,13 @@ namespace TalraVik
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr intPtr;
+                IntPtr exc;
                 IntPtr* arg = null;
                 // The runtime hands back the bool boxed. Any native exception is raised on the
                 // next line, before that box is unboxed.
-                IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_CanInvalidatePlan_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out intPtr);
-                Il2CppException.RaiseExceptionIfNecessary(intPtr);
-                return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(intPtr2);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_CanInvalidatePlan_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out exc);
+                Il2CppException.RaiseExceptionIfNecessary(exc);
+                return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -38,11 +38,11 @@ namespace TalraVik
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr intPtr;
+                IntPtr exc;
                 IntPtr* arg = null;
-                IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out intPtr);
-                Il2CppException.RaiseExceptionIfNecessary(intPtr);
-                return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(intPtr2);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out exc);
+                Il2CppException.RaiseExceptionIfNecessary(exc);
+                return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -62,10 +62,10 @@ namespace TalraVik
         /// </summary>
         public unsafe ContextualScorerBase() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ContextualScorerBase<TContext>>.NativeClassPtr))
         {
-            IntPtr intPtr;
+            IntPtr exc;
             IntPtr* arg = null;
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out intPtr);
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
         private static readonly IntPtr NativeMethodInfoPtr__ctor_Protected_Void_0;

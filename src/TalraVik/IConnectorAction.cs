@@ -16,14 +16,13 @@ public class IConnectorAction : Il2CppObjectBase
 	public unsafe virtual IAction Select(IAIContext context)
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
-		IntPtr* intPtr2 = stackalloc IntPtr[1];
-		*intPtr2 = IL2CPP.Il2CppObjectBaseToPtr(context);
-		IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Select_Public_Abstract_Virtual_New_IAction_IAIContext_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, out intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
-		IntPtr intPtr4 = intPtr3;
+		IntPtr exc = default(IntPtr);
+		IntPtr* args = stackalloc IntPtr[1];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(context);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Select_Public_Abstract_Virtual_New_IAction_IAIContext_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// Always wrapped as IAction, whatever the native object's concrete type.
-		return (intPtr3 != IntPtr.Zero) ? new IAction(intPtr4) : null;
+		return (result != IntPtr.Zero) ? new IAction(result) : null;
 	}
 
 	static IConnectorAction()

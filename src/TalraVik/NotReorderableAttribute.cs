@@ -18,9 +18,9 @@ public sealed class NotReorderableAttribute : Il2CppSystem.Attribute
 	public unsafe NotReorderableAttribute()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<NotReorderableAttribute>.NativeClassPtr))
 	{
-		IntPtr intPtr = default(IntPtr);
-		IntPtr intPtr2 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	static NotReorderableAttribute()

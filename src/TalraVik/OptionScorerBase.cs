@@ -22,10 +22,10 @@ public class OptionScorerBase<T, TContext> : Il2CppSystem.Object where TContext 
     {
       IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
       nint exc;
-      nint num = IL2CPP.il2cpp_runtime_invoke(OptionScorerBase<T, TContext>.NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) null, out exc);
+      nint result = IL2CPP.il2cpp_runtime_invoke(OptionScorerBase<T, TContext>.NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
       Il2CppException.RaiseExceptionIfNecessary(exc);
       // The native bool comes back boxed, and unboxing yields a pointer to its payload.
-      return *(bool*) (nint) IL2CPP.il2cpp_object_unbox(num);
+      return *(bool*) IL2CPP.il2cpp_object_unbox(result);
     }
   }
 
@@ -46,13 +46,13 @@ public class OptionScorerBase<T, TContext> : Il2CppSystem.Object where TContext 
     Il2CppSystem.Type genericDefinition = Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(runtimeClassPtr));
     // Requires native class pointers for T and TContext to be registered already, since their
     // types are read from the pointer store.
-    Il2CppSystem.Type type1 = Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T>.NativeClassPtr));
-    Il2CppSystem.Type type2 = Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<TContext>.NativeClassPtr));
-    Il2CppReferenceArray<Il2CppSystem.Type> genericParameters = new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[] { type1, type2 });
-    Il2CppSystem.Type type3 = genericDefinition.MakeGenericType(genericParameters);
+    Il2CppSystem.Type optionType = Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T>.NativeClassPtr));
+    Il2CppSystem.Type contextType = Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<TContext>.NativeClassPtr));
+    Il2CppReferenceArray<Il2CppSystem.Type> genericParameters = new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[] { optionType, contextType });
+    Il2CppSystem.Type closedType = genericDefinition.MakeGenericType(genericParameters);
     // The class of the closed type, not the open definition, is what the field and method lookups
     // below resolve against.
-    Il2CppClassPointerStore<OptionScorerBase<T, TContext>>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(type3.TypeHandle.value);
+    Il2CppClassPointerStore<OptionScorerBase<T, TContext>>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(closedType.TypeHandle.value);
     IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<OptionScorerBase<T, TContext>>.NativeClassPtr);
     // Looked up by name, so the string must match the native field name exactly.
     OptionScorerBase<T, TContext>.NativeFieldInfoPtr__isDisabled_k__BackingField = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<OptionScorerBase<T, TContext>>.NativeClassPtr, "<isDisabled>k__BackingField");

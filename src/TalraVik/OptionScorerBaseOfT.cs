@@ -19,15 +19,15 @@ namespace TalraVik
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr intPtr;
+                IntPtr exc;
                 IntPtr* arg = null;
-                IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out intPtr);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out exc);
                 // A native exception becomes a managed one here, before the boxed result is
                 // unboxed.
-                Il2CppException.RaiseExceptionIfNecessary(intPtr);
+                Il2CppException.RaiseExceptionIfNecessary(exc);
                 // The runtime returns value types boxed, so the bool is read through the unboxed
                 // data pointer.
-                return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(intPtr2);
+                return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -43,10 +43,10 @@ namespace TalraVik
         /// </summary>
         public unsafe OptionScorerBase() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<OptionScorerBase<T>>.NativeClassPtr))
         {
-            IntPtr intPtr;
+            IntPtr exc;
             IntPtr* arg = null;
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out intPtr);
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
         private static readonly IntPtr NativeMethodInfoPtr__ctor_Protected_Void_0;

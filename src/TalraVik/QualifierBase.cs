@@ -31,14 +31,14 @@ public class QualifierBase : Il2CppSystem.Object
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exc = default(IntPtr);
 			// A native exception is returned through the out pointer rather than thrown. It must
 			// be raised before the boxed result is read, because that result has no meaning after
 			// a failure.
-			IntPtr intPtr2 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The boolean comes back boxed, so it is unboxed before reading.
-			return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(intPtr2);
+			return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(result);
 		}
 	}
 
@@ -47,36 +47,36 @@ public class QualifierBase : Il2CppSystem.Object
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
-			IntPtr intPtr2 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_action_Public_Virtual_Final_New_IAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr exc = default(IntPtr);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_action_Public_Virtual_Final_New_IAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// A zero pointer becomes null rather than a wrapper around nothing.
-			return (intPtr2 == IntPtr.Zero) ? null : new IAction(intPtr2);
+			return (result == IntPtr.Zero) ? null : new IAction(result);
 		}
 		set
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exc = default(IntPtr);
 			// The single argument goes in as a one-element pointer array. The non-NotNull
 			// conversion is used here, unlike for this, so that null can be passed.
-			IntPtr* intPtr2 = stackalloc IntPtr[1];
-			*intPtr2 = IL2CPP.Il2CppObjectBaseToPtr(value);
-			IntPtr intPtr4 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_action_Public_Virtual_Final_New_Void_IAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, out intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr* args = stackalloc IntPtr[1];
+			*args = IL2CPP.Il2CppObjectBaseToPtr(value);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_action_Public_Virtual_Final_New_Void_IAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 	}
 
 	public virtual unsafe float Score(IAIContext context)
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
-		IntPtr* intPtr2 = stackalloc IntPtr[1];
-		*intPtr2 = IL2CPP.Il2CppObjectBaseToPtr(context);
+		IntPtr exc = default(IntPtr);
+		IntPtr* args = stackalloc IntPtr[1];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(context);
 		// Score is abstract on the native side. The implementation is looked up on the object's
 		// runtime class; invoking the base method pointer directly would target the abstract slot.
-		IntPtr intPtr3 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Score_Public_Abstract_Virtual_New_Single_IAIContext_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, out intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
-		return *(float*)(void*)IL2CPP.il2cpp_object_unbox(intPtr3);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Score_Public_Abstract_Virtual_New_Single_IAIContext_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
+		return *(float*)(void*)IL2CPP.il2cpp_object_unbox(result);
 	}
 
 	/// <summary>
@@ -86,9 +86,9 @@ public class QualifierBase : Il2CppSystem.Object
 	public unsafe QualifierBase()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<QualifierBase>.NativeClassPtr))
 	{
-		IntPtr intPtr = default(IntPtr);
-		IntPtr intPtr2 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	static QualifierBase()

@@ -32,12 +32,12 @@ public class QualifierBase<TContext> : Il2CppSystem.Object where TContext : clas
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exc = default(IntPtr);
 			// A native exception comes back through the out pointer. It is raised before the boxed
 			// result is unboxed.
-			IntPtr intPtr2 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
-			return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(intPtr2);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
+			return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(result);
 		}
 	}
 
@@ -46,22 +46,22 @@ public class QualifierBase<TContext> : Il2CppSystem.Object where TContext : clas
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
-			IntPtr intPtr2 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_action_Public_Virtual_Final_New_IAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr exc = default(IntPtr);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_action_Public_Virtual_Final_New_IAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// A zero pointer becomes null.
-			return (intPtr2 == IntPtr.Zero) ? null : new IAction(intPtr2);
+			return (result == IntPtr.Zero) ? null : new IAction(result);
 		}
 		set
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exc = default(IntPtr);
 			// One argument is passed as a one-element pointer array. The non-throwing conversion
 			// lets null through.
-			IntPtr* intPtr2 = stackalloc IntPtr[1];
-			*intPtr2 = IL2CPP.Il2CppObjectBaseToPtr(value);
-			IntPtr intPtr4 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_action_Public_Virtual_Final_New_Void_IAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, out intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr* args = stackalloc IntPtr[1];
+			*args = IL2CPP.Il2CppObjectBaseToPtr(value);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_action_Public_Virtual_Final_New_Void_IAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 	}
 
@@ -72,9 +72,9 @@ public class QualifierBase<TContext> : Il2CppSystem.Object where TContext : clas
 	public unsafe QualifierBase()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<QualifierBase<TContext>>.NativeClassPtr))
 	{
-		IntPtr intPtr = default(IntPtr);
-		IntPtr intPtr2 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	static QualifierBase()

@@ -25,11 +25,11 @@ public sealed class ScoredOption<TOption> : Il2CppSystem.ValueType
 	{
 		get
 		{
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exc = default(IntPtr);
 			// Instance methods of a value type take the unboxed data pointer as this, so the box
 			// is unboxed before the invoke.
-			IntPtr ptr = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_option_Public_TOption_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, out intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_option_Public_TOption_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The returned pointer is converted into a TOption value.
 			return IL2CPP.PointerToValueGeneric<TOption>(ptr, false, true);
 		}
@@ -39,12 +39,12 @@ public sealed class ScoredOption<TOption> : Il2CppSystem.ValueType
 	{
 		get
 		{
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exc = default(IntPtr);
 			// As with option, this is the unboxed struct data.
-			IntPtr intPtr2 = (IntPtr)IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_score_Public_Single_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, out intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_score_Public_Single_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The float comes back boxed and is unboxed before reading.
-			return *(float*)(void*)IL2CPP.il2cpp_object_unbox(intPtr2);
+			return *(float*)(void*)IL2CPP.il2cpp_object_unbox(result);
 		}
 	}
 

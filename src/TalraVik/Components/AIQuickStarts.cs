@@ -12,15 +12,15 @@ public class AIQuickStarts : Il2CppSystem.Object
     private static readonly nint NativeMethodInfoPtr__ctor_Public_Void_0;
     public static unsafe void LoadBalancer(GameObject target)
     {
-        nint num = default(nint);
+        nint exc = default(nint);
         // The native call takes an array of argument pointers, and its one slot holds the target's
         // native pointer.
         nint* ptr = stackalloc nint[1];
         *ptr = IL2CPP.Il2CppObjectBaseToPtr(target);
         // The instance pointer is 0 because the method is static.
-        nint exc = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_LoadBalancer_Internal_Static_Void_GameObject_0, 0, (void**)ptr, out num);
-        // Any native exception reported through num is rethrown as a managed one.
-        Il2CppException.RaiseExceptionIfNecessary(num);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_LoadBalancer_Internal_Static_Void_GameObject_0, 0, (void**)ptr, out exc);
+        // Any native exception reported through exc is rethrown as a managed one.
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     /// <summary>
@@ -28,11 +28,10 @@ public class AIQuickStarts : Il2CppSystem.Object
     /// </summary>
     public unsafe AIQuickStarts(): this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<AIQuickStarts>.NativeClassPtr))
     {
-        nint num = default(nint);
-        nint* intPtr = null;
+        nint exc = default(nint);
         // The constructor takes no arguments, so a null argument array is passed.
-        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out num);
-        Il2CppException.RaiseExceptionIfNecessary(num);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     static AIQuickStarts()

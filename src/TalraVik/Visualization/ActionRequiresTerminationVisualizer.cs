@@ -22,18 +22,18 @@ public class ActionRequiresTerminationVisualizer : ActionVisualizer
         {
             // The field offset is read from the runtime on every access, so the native class
             // layout decides where the reference lives.
-            var pointer = (IntPtr)((byte*)this.Pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__action));
-            var pointer2 = *(IntPtr*)pointer;
+            var fieldAddress = (IntPtr)((byte*)this.Pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__action));
+            var valuePtr = *(IntPtr*)fieldAddress;
             IRequireTermination result;
             // An empty native field maps to null. Otherwise every read builds a fresh wrapper, so
             // two reads are not reference-equal.
-            if (pointer2 == IntPtr.Zero)
+            if (valuePtr == IntPtr.Zero)
             {
                 result = null;
             }
             else
             {
-                result = new IRequireTermination(pointer2);
+                result = new IRequireTermination(valuePtr);
             }
             return result;
         }

@@ -43,19 +43,18 @@ public class ConnectorActionVisualizer : ActionVisualizer
         // the stored base method pointer.
         var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Select_Public_Abstract_Virtual_New_IAction_IAIContext_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) __args, out exception);
         Il2CppException.RaiseExceptionIfNecessary(exception);
-        var __returnValue = __result;
-        IAction __returnValue2;
+        IAction __returnValue;
         // A zero result, meaning no action was selected, becomes null. Otherwise a new IAction
         // wrapper is returned, not a cached one.
         if (__result == IntPtr.Zero)
         {
-            __returnValue2 = null;
+            __returnValue = null;
         }
         else
         {
-            __returnValue2 = new IAction(__returnValue);
+            __returnValue = new IAction(__result);
         }
-        return __returnValue2;
+        return __returnValue;
     }
 
     static ConnectorActionVisualizer()
