@@ -41,7 +41,7 @@ namespace TalraVik
 			{
 				// The managed string is converted into a new native string before storing; a null
 				// value becomes a zero pointer in the native field.
-				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr_StorageFolder, (void*)(nint)IL2CPP.ManagedStringToIl2Cpp(value));
+				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr_StorageFolder, (void*)IL2CPP.ManagedStringToIl2Cpp(value));
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace TalraVik
 			{
 				// Any value is cast to the interop base type before conversion, so only objects
 				// that wrap a native pointer can be stored.
-				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr_initLock, (void*)(nint)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value));
+				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr_initLock, (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace TalraVik
 			}
 			set
 			{
-				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr__aiLookup, (void*)(nint) IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value));
+				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr__aiLookup, (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -101,7 +101,7 @@ namespace TalraVik
 			}
 			set
 			{
-				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr__aiClients, (void*)(nint)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value));
+				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr__aiClients, (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -121,7 +121,7 @@ namespace TalraVik
 			}
 			set
 			{
-				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr_GetAIClient, (void*)(nint)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value));
+				IL2CPP.il2cpp_field_static_set_value(AIManager.NativeFieldInfoPtr_GetAIClient, (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -135,7 +135,7 @@ namespace TalraVik
 			get
 			{
 				// Static methods are invoked with a zero instance pointer and no argument array.
-				var result = IL2CPP.il2cpp_runtime_invoke(AIManager.NativeMethodInfoPtr_get_allClients_Public_Static_IEnumerable_1_IUtilityAIClient_0, IntPtr.Zero, (void**) null, out nint exception);
+				var result = IL2CPP.il2cpp_runtime_invoke(AIManager.NativeMethodInfoPtr_get_allClients_Public_Static_IEnumerable_1_IUtilityAIClient_0, IntPtr.Zero, null, out nint exception);
 				// A native exception is rethrown as a managed one, so a failure inside the native
 				// call surfaces at this line instead of returning a partial result.
 				Il2CppException.RaiseExceptionIfNecessary(exception);
@@ -150,7 +150,7 @@ namespace TalraVik
         /// </summary>
         public static unsafe void EagerLoadAll()
         {
-			IL2CPP.il2cpp_runtime_invoke(AIManager.NativeMethodInfoPtr_EagerLoadAll_Public_Static_Void_0, IntPtr.Zero, (void**) null, out nint exception);
+			IL2CPP.il2cpp_runtime_invoke(AIManager.NativeMethodInfoPtr_EagerLoadAll_Public_Static_Void_0, IntPtr.Zero, null, out nint exception);
 			Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
 
@@ -163,7 +163,7 @@ namespace TalraVik
 			// The argument array lives on the stack and only needs to outlast the synchronous
 			// native call.
 			void** intPtr = stackalloc void*[1];
-			*intPtr = (void*)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) client);
+			*intPtr = (void*)IL2CPP.Il2CppObjectBaseToPtr(client);
 			IL2CPP.il2cpp_runtime_invoke(AIManager.NativeMethodInfoPtr_Register_Public_Static_Void_IUtilityAIClient_0, IntPtr.Zero, (void**)intPtr, out nint exception);
 			Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
@@ -174,7 +174,7 @@ namespace TalraVik
 		public static unsafe void Unregister(IUtilityAIClient client)
 		{
 			void** intPtr = stackalloc void*[1];
-			*intPtr = (void*)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) client);
+			*intPtr = (void*)IL2CPP.Il2CppObjectBaseToPtr(client);
 			IL2CPP.il2cpp_runtime_invoke(AIManager.NativeMethodInfoPtr_Unregister_Public_Static_Void_IUtilityAIClient_0, IntPtr.Zero, (void**)intPtr, out nint exception);
 			Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
@@ -186,7 +186,7 @@ namespace TalraVik
 		public static unsafe void ReadAndInit(AIManager.AIData data)
 		{
 			void** intPtr = stackalloc void*[1];
-			*intPtr = (void*)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) data);
+			*intPtr = (void*)IL2CPP.Il2CppObjectBaseToPtr(data);
 			IL2CPP.il2cpp_runtime_invoke(AIManager.NativeMethodInfoPtr_ReadAndInit_Private_Static_Void_AIData_0, IntPtr.Zero, (void**)intPtr, out nint exception);
 			Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
@@ -243,7 +243,7 @@ namespace TalraVik
 				// is built.
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				void** intPtr = stackalloc void*[1];
-				*intPtr = (void*)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) result);
+				*intPtr = (void*)IL2CPP.Il2CppObjectBaseToPtr(result);
 				var result2 = IL2CPP.il2cpp_runtime_invoke(AIManager.AIClientResolver.NativeMethodInfoPtr_EndInvoke_Public_Virtual_New_IUtilityAIClient_IAsyncResult_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out nint exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
 				nint value = result2;
@@ -314,7 +314,7 @@ namespace TalraVik
 					// Reference fields are written through the collector's write barrier so the
 					// native garbage collector sees the new reference; a plain pointer store would
 					// skip that.
-					IL2CPP.il2cpp_gc_wbarrier_set_field(intPtrNotNull, (nint)((byte*)intPtrNotNull + (int)IL2CPP.il2cpp_field_get_offset(AIManager.AIData.NativeFieldInfoPtr_ai)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value) );
+					IL2CPP.il2cpp_gc_wbarrier_set_field(intPtrNotNull, (nint)((byte*)intPtrNotNull + (int)IL2CPP.il2cpp_field_get_offset(AIManager.AIData.NativeFieldInfoPtr_ai)), IL2CPP.Il2CppObjectBaseToPtr(value) );
 				}
 			}
 
@@ -331,7 +331,7 @@ namespace TalraVik
 				set
 				{
 					nint intPtrNotNull = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-					IL2CPP.il2cpp_gc_wbarrier_set_field(intPtrNotNull, (nint)((byte*)intPtrNotNull + (int)IL2CPP.il2cpp_field_get_offset(AIManager.AIData.NativeFieldInfoPtr_storedData)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value) );
+					IL2CPP.il2cpp_gc_wbarrier_set_field(intPtrNotNull, (nint)((byte*)intPtrNotNull + (int)IL2CPP.il2cpp_field_get_offset(AIManager.AIData.NativeFieldInfoPtr_storedData)), IL2CPP.Il2CppObjectBaseToPtr(value) );
 				}
 			}
 
@@ -341,7 +341,7 @@ namespace TalraVik
 			/// </summary>
 			public unsafe AIData() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<AIData>.NativeClassPtr))
 			{
-				IL2CPP.il2cpp_runtime_invoke(AIManager.AIData.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out nint exception);
+				IL2CPP.il2cpp_runtime_invoke(AIManager.AIData.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out nint exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
 			}
 
@@ -387,13 +387,13 @@ namespace TalraVik
 				}
 				set
 				{
-					IL2CPP.il2cpp_field_static_set_value(AIManager.__c.NativeFieldInfoPtr___9, (void*)(nint)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value));
+					IL2CPP.il2cpp_field_static_set_value(AIManager.__c.NativeFieldInfoPtr___9, (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
 				}
 			}
 
 			public unsafe __c() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<__c>.NativeClassPtr))
 			{
-				IL2CPP.il2cpp_runtime_invoke(AIManager.__c.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out nint exception);
+				IL2CPP.il2cpp_runtime_invoke(AIManager.__c.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out nint exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
 			}
 
@@ -460,7 +460,7 @@ namespace TalraVik
 				{
 					nint intPtrNotNull = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 					// Write barrier again, because the current client is a reference field.
-					IL2CPP.il2cpp_gc_wbarrier_set_field(intPtrNotNull, (nint)((byte*)intPtrNotNull + (int)IL2CPP.il2cpp_field_get_offset(AIManager._get_allClients_d__6.NativeFieldInfoPtr___2__current)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value) );
+					IL2CPP.il2cpp_gc_wbarrier_set_field(intPtrNotNull, (nint)((byte*)intPtrNotNull + (int)IL2CPP.il2cpp_field_get_offset(AIManager._get_allClients_d__6.NativeFieldInfoPtr___2__current)), IL2CPP.Il2CppObjectBaseToPtr(value) );
 				}
 			}
 
@@ -526,7 +526,7 @@ namespace TalraVik
 
 			public unsafe bool MoveNext()
 			{
-				void** args = (void**)null;
+				void** args = null;
 				// Null-check of the instance before the call, repeated in the invoke arguments.
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				var result = IL2CPP.il2cpp_runtime_invoke(AIManager._get_allClients_d__6.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out nint exception);
@@ -542,13 +542,13 @@ namespace TalraVik
 			/// </summary>
 			public unsafe void __m__Finally1()
 			{
-				IL2CPP.il2cpp_runtime_invoke(AIManager._get_allClients_d__6.NativeMethodInfoPtr___m__Finally1_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out nint exception);
+				IL2CPP.il2cpp_runtime_invoke(AIManager._get_allClients_d__6.NativeMethodInfoPtr___m__Finally1_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out nint exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
 			}
 
 			public unsafe void __m__Finally2()
 			{
-				IL2CPP.il2cpp_runtime_invoke(AIManager._get_allClients_d__6.NativeMethodInfoPtr___m__Finally2_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out nint exception);
+				IL2CPP.il2cpp_runtime_invoke(AIManager._get_allClients_d__6.NativeMethodInfoPtr___m__Finally2_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out nint exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
 			}
 

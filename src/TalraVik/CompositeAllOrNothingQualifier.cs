@@ -17,11 +17,11 @@ public class CompositeAllOrNothingQualifier : CompositeQualifier
 		{
 			// Reads the float straight from native memory at the field's offset, so no copy is
 			// ever kept on the managed side.
-			return *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(CompositeAllOrNothingQualifier.NativeFieldInfoPtr_threshold));
+			return *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CompositeAllOrNothingQualifier.NativeFieldInfoPtr_threshold));
 		}
 		set
 		{
-			*(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(CompositeAllOrNothingQualifier.NativeFieldInfoPtr_threshold)) = value;
+			*(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CompositeAllOrNothingQualifier.NativeFieldInfoPtr_threshold)) = value;
 		}
 	}
 
@@ -36,30 +36,30 @@ public class CompositeAllOrNothingQualifier : CompositeQualifier
 	public override unsafe float Score(IAIContext context, Il2CppSystem.Collections.Generic.IList<IContextualScorer> scorers)
 	{
 		// Throws before any arguments are marshalled if this wrapper has no native object.
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc;
 		IntPtr* array = stackalloc IntPtr[2];
-		*array = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)context);
+		*array = IL2CPP.Il2CppObjectBaseToPtr(context);
 		// Slot order must match the native parameter order: context first, then scorers. Null
 		// arguments go through as null pointers.
-		array[1] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)scorers);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositeAllOrNothingQualifier.NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)array, out exc);
+		array[1] = IL2CPP.Il2CppObjectBaseToPtr(scorers);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositeAllOrNothingQualifier.NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)array, out exc);
 		// Must run before unboxing, because after a native throw the returned pointer holds no
 		// result.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
-		return *(float*)(IntPtr)IL2CPP.il2cpp_object_unbox(intPtr);
+		return *(float*)IL2CPP.il2cpp_object_unbox(intPtr);
 	}
 
 	public override unsafe bool Validate(IHTNContext context, Il2CppSystem.Collections.Generic.IList<IContextualScorer> scorers)
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc;
 		IntPtr* array = stackalloc IntPtr[2];
-		*array = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)context);
-		array[1] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)scorers);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositeAllOrNothingQualifier.NativeMethodInfoPtr_Validate_Public_Virtual_Final_Boolean_IHTNContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)array, out exc);
+		*array = IL2CPP.Il2CppObjectBaseToPtr(context);
+		array[1] = IL2CPP.Il2CppObjectBaseToPtr(scorers);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositeAllOrNothingQualifier.NativeMethodInfoPtr_Validate_Public_Virtual_Final_Boolean_IHTNContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)array, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
-		return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(intPtr);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(intPtr);
 	}
 
 	/// <summary>
@@ -70,7 +70,7 @@ public class CompositeAllOrNothingQualifier : CompositeQualifier
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CompositeAllOrNothingQualifier>.NativeClassPtr))
 	{
 		IntPtr exc;
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositeAllOrNothingQualifier.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), null, out exc);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositeAllOrNothingQualifier.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 

@@ -16,11 +16,11 @@ public class CompositePriorityQualifier : CompositeQualifier
 		{
 			// The offset is looked up on every access, and each read or write hits native memory
 			// directly.
-			return *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(CompositePriorityQualifier.NativeFieldInfoPtr_threshold));
+			return *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CompositePriorityQualifier.NativeFieldInfoPtr_threshold));
 		}
 		set
 		{
-			*(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(CompositePriorityQualifier.NativeFieldInfoPtr_threshold)) = value;
+			*(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CompositePriorityQualifier.NativeFieldInfoPtr_threshold)) = value;
 		}
 	}
 
@@ -32,17 +32,17 @@ public class CompositePriorityQualifier : CompositeQualifier
 
 	public override unsafe float Score(IAIContext context, Il2CppSystem.Collections.Generic.IList<IContextualScorer> scorers)
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc;
 		IntPtr* array = stackalloc IntPtr[2];
-		*array = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)context);
+		*array = IL2CPP.Il2CppObjectBaseToPtr(context);
 		// Order must match the native signature: context, then scorers.
-		array[1] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)scorers);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositePriorityQualifier.NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)array, out exc);
+		array[1] = IL2CPP.Il2CppObjectBaseToPtr(scorers);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositePriorityQualifier.NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)array, out exc);
 		// Check for exceptions before unboxing, because after a native throw the pointer holds no
 		// float.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
-		return *(float*)(IntPtr)IL2CPP.il2cpp_object_unbox(intPtr);
+		return *(float*)IL2CPP.il2cpp_object_unbox(intPtr);
 	}
 
 	/// <summary>
@@ -52,7 +52,7 @@ public class CompositePriorityQualifier : CompositeQualifier
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CompositePriorityQualifier>.NativeClassPtr))
 	{
 		IntPtr exc;
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositePriorityQualifier.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), null, out exc);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(CompositePriorityQualifier.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 

@@ -17,26 +17,26 @@ public class CompositeScoreQualifier : CompositeQualifier
   public override unsafe float Score(IAIContext context, Il2CppSystem.Collections.Generic.IList<IContextualScorer> scorers)
   {
     // Throws before any arguments are marshalled if this wrapper has no native object behind it.
-    IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
+    IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
     nint exc;
     nint* args = stackalloc nint[2];
     // Unlike this, context and scorers are not null-checked, and a null one passes to the native
     // method as a zero pointer.
-    args[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) context);
-    args[1] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) scorers);
-    nint result = IL2CPP.il2cpp_runtime_invoke(CompositeScoreQualifier.NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) args, out exc);
+    args[0] = IL2CPP.Il2CppObjectBaseToPtr(context);
+    args[1] = IL2CPP.Il2CppObjectBaseToPtr(scorers);
+    nint result = IL2CPP.il2cpp_runtime_invoke(CompositeScoreQualifier.NativeMethodInfoPtr_Score_Public_Virtual_Final_Single_IAIContext_IList_1_IContextualScorer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out exc);
     // Rethrows a native exception before the result is touched, because the result is not a usable
     // box once exc is set.
     Il2CppException.RaiseExceptionIfNecessary(exc);
     // The native float comes back boxed, and unboxing yields a pointer to its payload.
-    return *(float*) (nint) IL2CPP.il2cpp_object_unbox(result);
+    return *(float*) IL2CPP.il2cpp_object_unbox(result);
   }
 
   public unsafe CompositeScoreQualifier()
     : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CompositeScoreQualifier>.NativeClassPtr))
   {
     nint exc;
-    IL2CPP.il2cpp_runtime_invoke(CompositeScoreQualifier.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) null, out exc);
+    IL2CPP.il2cpp_runtime_invoke(CompositeScoreQualifier.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
     Il2CppException.RaiseExceptionIfNecessary(exc);
   }
 

@@ -25,7 +25,7 @@ namespace TalraVik
                 // next line, before that box is unboxed.
                 IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_CanInvalidatePlan_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
-                return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(result);
+                return *(bool*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -42,7 +42,7 @@ namespace TalraVik
                 IntPtr* arg = null;
                 IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arg, out exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
-                return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(result);
+                return *(bool*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 

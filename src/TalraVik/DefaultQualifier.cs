@@ -32,7 +32,7 @@ public sealed class DefaultQualifier : QualifierBase
 			// Must run before the unbox: when the native getter throws, the result pointer holds
 			// no boxed float to read.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			return *(float*)(nint)IL2CPP.il2cpp_object_unbox(intPtr);
+			return *(float*)IL2CPP.il2cpp_object_unbox(intPtr);
 		}
 	}
 
@@ -49,7 +49,7 @@ public sealed class DefaultQualifier : QualifierBase
 		*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(context);
 		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Score_Public_Virtual_Single_IAIContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
-		return *(float*)(nint)IL2CPP.il2cpp_object_unbox(intPtr);
+		return *(float*)IL2CPP.il2cpp_object_unbox(intPtr);
 	}
 
 	/// <summary>
@@ -93,11 +93,11 @@ public sealed class DefaultQualifier : QualifierBase
 	{
 		get
 		{
-			return *(float*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__score_k__BackingField));
+			return *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__score_k__BackingField));
 		}
 		set
 		{
-			*(float*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__score_k__BackingField)) = value;
+			*(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__score_k__BackingField)) = value;
 		}
 	}
 }

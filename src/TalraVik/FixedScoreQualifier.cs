@@ -25,7 +25,7 @@ public class FixedScoreQualifier : QualifierBase
 		// runs instead of this base body.
 		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Score_Public_Virtual_Single_IAIContext_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
-		return *(float*)(nint)IL2CPP.il2cpp_object_unbox(intPtr);
+		return *(float*)IL2CPP.il2cpp_object_unbox(intPtr);
 	}
 
 	public unsafe FixedScoreQualifier()
@@ -62,11 +62,11 @@ public class FixedScoreQualifier : QualifierBase
 	{
 		get
 		{
-			return *(float*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_score));
+			return *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_score));
 		}
 		set
 		{
-			*(float*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_score)) = value;
+			*(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_score)) = value;
 		}
 	}
 }

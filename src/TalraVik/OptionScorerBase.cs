@@ -20,7 +20,7 @@ public class OptionScorerBase<T, TContext> : Il2CppSystem.Object where TContext 
   {
     get
     {
-      IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
+      IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
       nint exc;
       nint result = IL2CPP.il2cpp_runtime_invoke(OptionScorerBase<T, TContext>.NativeMethodInfoPtr_get_isDisabled_Public_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
       Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -33,7 +33,7 @@ public class OptionScorerBase<T, TContext> : Il2CppSystem.Object where TContext 
     : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<OptionScorerBase<T, TContext>>.NativeClassPtr))
   {
     nint exc;
-    IL2CPP.il2cpp_runtime_invoke(OptionScorerBase<T, TContext>.NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) null, out exc);
+    IL2CPP.il2cpp_runtime_invoke(OptionScorerBase<T, TContext>.NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
     Il2CppException.RaiseExceptionIfNecessary(exc);
   }
 
@@ -73,14 +73,14 @@ public class OptionScorerBase<T, TContext> : Il2CppSystem.Object where TContext 
     {
       // Reads memory at the object address plus the field offset, so no getter or override of
       // isDisabled runs.
-      nint fieldPtr = (nint) ((byte*) (nint) IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this) + (int) IL2CPP.il2cpp_field_get_offset(OptionScorerBase<T, TContext>.NativeFieldInfoPtr__isDisabled_k__BackingField));
+      nint fieldPtr = (nint) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(OptionScorerBase<T, TContext>.NativeFieldInfoPtr__isDisabled_k__BackingField));
       return *(bool*) fieldPtr;
     }
     set
     {
       // Writes straight into the object's memory at the field offset, so set_isDisabled is never
       // invoked and none of its logic runs.
-      byte* numPtr = (byte*) (nint) IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this) + (int) IL2CPP.il2cpp_field_get_offset(OptionScorerBase<T, TContext>.NativeFieldInfoPtr__isDisabled_k__BackingField);
+      byte* numPtr = (byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(OptionScorerBase<T, TContext>.NativeFieldInfoPtr__isDisabled_k__BackingField);
       *(bool*) numPtr = value;
     }
   }

@@ -27,7 +27,7 @@ namespace TalraVik
                 Il2CppException.RaiseExceptionIfNecessary(exc);
                 // The runtime returns value types boxed, so the bool is read through the unboxed
                 // data pointer.
-                return *(bool*)(IntPtr)IL2CPP.il2cpp_object_unbox(result);
+                return *(bool*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 

@@ -42,7 +42,7 @@ namespace TalraVik
             // is not dereferenced after a failed call.
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
             // The Int32 result comes back boxed and is read through its unboxed data pointer.
-            return *(int*)(IntPtr)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(@out);
+            return *(int*)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(@out);
         }
 
         static ScoredOptionComparer()

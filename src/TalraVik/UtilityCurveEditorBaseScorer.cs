@@ -23,7 +23,7 @@ public class UtilityCurveEditorBaseScorer : ContextualScorerBase
 		// The native constructor runs on the newly allocated object, and any native exception is
 		// rethrown here.
 		IntPtr exc = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(UtilityCurveEditorBaseScorer.NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exc);
+		IL2CPP.il2cpp_runtime_invoke(UtilityCurveEditorBaseScorer.NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 

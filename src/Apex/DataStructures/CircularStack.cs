@@ -13,12 +13,12 @@ namespace Apex.DataStructures
 				// Reads the field in place at the object's address plus the runtime-reported
 				// offset, so the value always reflects the current native state; the offset comes
 				// from the field handle resolved in the static constructor.
-				nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__array));
+				nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__array));
 				return Il2CppArrayBase<T>.WrapNativeGenericArrayPointer(*(nint*)fieldAddress);
 			}
 			set
 			{
-				nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+				nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// Stores a reference through the garbage collector write barrier, so the collector
 				// sees the new array; a null value stores a null reference.
 				IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (nint)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__array)), IL2CPP.Il2CppObjectBaseToPtr(value));
@@ -29,14 +29,14 @@ namespace Apex.DataStructures
 		{
 			get
 			{
-				nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__used));
+				nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__used));
 				return *(int*)fieldAddress;
 			}
 			// Plain integer fields need no write barrier, so the value is written straight into
 			// native memory with no range check against the array length.
 			set
 			{
-				*(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__used)) = value;
+				*(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__used)) = value;
 			}
 		}
 
@@ -44,12 +44,12 @@ namespace Apex.DataStructures
 		{
 			get
 			{
-				nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__head));
+				nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__head));
 				return *(int*)fieldAddress;
 			}
 			set
 			{
-				*(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__head)) = value;
+				*(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CircularStack<T>.NativeFieldInfoPtr__head)) = value;
 			}
 		}
 

@@ -46,7 +46,7 @@ namespace Apex.DataStructures
 				nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_count_Public_Virtual_Final_New_Int32_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
 				// The runtime returns the int boxed, so it is unboxed and read in place.
-				return *(int*)(nint)IL2CPP.il2cpp_object_unbox(result);
+				return *(int*)IL2CPP.il2cpp_object_unbox(result);
 			}
 		}
 
@@ -148,7 +148,7 @@ namespace Apex.DataStructures
 				nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
 				// The native result is a boxed bool, which is unboxed here.
-				return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(result);
+				return *(bool*)IL2CPP.il2cpp_object_unbox(result);
 			}
 
 			static _IEnumerable_T_GetEnumerator_d__11()
@@ -276,7 +276,7 @@ namespace Apex.DataStructures
 				nint exception;
 				nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
-				return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(result);
+				return *(bool*)IL2CPP.il2cpp_object_unbox(result);
 			}
 
 			static _IEnumerable_GetEnumerator_d__12()

@@ -120,7 +120,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			Il2CppException.RaiseExceptionIfNecessary(exception);
 			// The runtime returns value types boxed. Unboxing yields a pointer to the payload, and
 			// dereferencing it copies the value out.
-			return *(UtilityAIClientState*)(nint)IL2CPP.il2cpp_object_unbox(returnValue);
+			return *(UtilityAIClientState*)IL2CPP.il2cpp_object_unbox(returnValue);
 		}
 	}
 

@@ -18,7 +18,7 @@ public sealed class AIReferenceAttribute : MemberEditorAttribute
 		// The native constructor runs on the newly allocated object, and a native exception is
 		// rethrown as a managed one.
 		IntPtr exc = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(AIReferenceAttribute.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exc);
+		IL2CPP.il2cpp_runtime_invoke(AIReferenceAttribute.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 

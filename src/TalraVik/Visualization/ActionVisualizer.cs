@@ -132,7 +132,7 @@ namespace TalraVik.Visualization
 			{
 				// Reads the reference straight from the native object's memory at the field
 				// offset, skipping any native accessor.
-				IntPtr fieldAddress = (IntPtr)((byte*)(IntPtr)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__action));
+				IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__action));
 				IntPtr fieldValue = *(IntPtr*)((byte*)fieldAddress);
 				IAction result;
 				if (fieldValue == IntPtr.Zero)
@@ -158,7 +158,7 @@ namespace TalraVik.Visualization
 		{
 			get
 			{
-				IntPtr fieldAddress = (IntPtr)((byte*)(IntPtr)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__parent));
+				IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__parent));
 				IntPtr fieldValue = *(IntPtr*)((byte*)fieldAddress);
 				IQualifierVisualizer result;
 				if (fieldValue == IntPtr.Zero)

@@ -23,7 +23,7 @@ namespace TalraVik.Visualization
 		{
 			get
 			{
-				IntPtr fieldAddress = (IntPtr)((byte*)(IntPtr)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(ActionWithOptionsVisualizerComponent<T, TOption>.NativeFieldInfoPtr__buffers));
+				IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(ActionWithOptionsVisualizerComponent<T, TOption>.NativeFieldInfoPtr__buffers));
 				IntPtr fieldValue = *(IntPtr*)((byte*)fieldAddress);
 				Il2CppSystem.Collections.Generic.Dictionary<IAIContext, Il2CppSystem.Collections.Generic.List<ScoredOption<TOption>>> result;
 				// A native field that was never assigned reads as null, not as an empty

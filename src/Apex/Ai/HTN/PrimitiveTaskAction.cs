@@ -17,7 +17,7 @@ public class PrimitiveTaskAction : TalraVik.ActionBase
     {
       // Reads the field straight from object memory at its native offset. No native code runs, so
       // no exception check follows.
-      var ptr = *(IntPtr*)(IntPtr)((byte*)(IntPtr)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__actions));
+      var ptr = *(IntPtr*)(IntPtr)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__actions));
       return ptr == System.IntPtr.Zero ? null : new Il2CppSystem.Collections.Generic.List<TalraVik.IAction>(ptr);
     }
     set
@@ -33,7 +33,7 @@ public class PrimitiveTaskAction : TalraVik.ActionBase
   {
     get
     {
-      var ptr = *(IntPtr*)(IntPtr)((byte*)(IntPtr)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Name_k__BackingField));
+      var ptr = *(IntPtr*)(IntPtr)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Name_k__BackingField));
       return Il2CppInterop.Runtime.IL2CPP.Il2CppStringToManaged(ptr);
     }
     set
