@@ -27,9 +27,9 @@ namespace Cpp2IlInjected
             // One slot holding the converted message string, in the order the native constructor
             // declares its parameters.
             System.IntPtr* ptr = stackalloc System.IntPtr[1];
-            *(ptr + 0) = global::Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(message);
+            *ptr = global::Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(message);
 
-            IntPtr ret = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) ptr, out exception);
+            global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) ptr, out exception);
             global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
         }
     }

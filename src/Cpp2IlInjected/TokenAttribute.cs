@@ -54,7 +54,7 @@ namespace Cpp2IlInjected
             System.IntPtr exception;
             // A zero-length argument block, since the native constructor takes no parameters.
             System.IntPtr* ptr = stackalloc System.IntPtr[0];
-            IntPtr ret = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) ptr, out exception);
+            global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) ptr, out exception);
             // A native exception thrown by the constructor is turned into a managed one here
             // instead of being lost.
             global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);

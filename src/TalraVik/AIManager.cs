@@ -51,11 +51,9 @@ namespace TalraVik
 			{
 				nint value;
 				IL2CPP.il2cpp_field_static_get_value(AIManager.NativeFieldInfoPtr_initLock,   &value);
-				nint intPtr = value;
 				// A zero pointer maps to null, so a caller sees null rather than a wrapper around
 				// address zero.
-				Il2CppSystem.Object @object = (Il2CppSystem.Object)((!(intPtr == 0)) ? new Il2CppSystem.Object(intPtr) : null);
-				return @object;
+				return value == 0 ? null : new Il2CppSystem.Object(value);
 			}
 			set
 			{
@@ -75,9 +73,7 @@ namespace TalraVik
 			{
 				nint value;
 				IL2CPP.il2cpp_field_static_get_value(AIManager.NativeFieldInfoPtr__aiLookup,   &value);
-				nint intPtr = value;
-				Il2CppSystem.Collections.Generic.Dictionary<Il2CppSystem.Guid, AIManager.AIData> dictionary = (Il2CppSystem.Collections.Generic.Dictionary<Il2CppSystem.Guid, AIManager.AIData>)((!(intPtr == 0)) ? new Il2CppSystem.Collections.Generic.Dictionary<Il2CppSystem.Guid, AIManager.AIData>(intPtr) : null);
-				return dictionary;
+				return value == 0 ? null : new Il2CppSystem.Collections.Generic.Dictionary<Il2CppSystem.Guid, AIManager.AIData>(value);
 			}
 			set
 			{
@@ -95,9 +91,7 @@ namespace TalraVik
 			{
 				nint value;
 				IL2CPP.il2cpp_field_static_get_value(AIManager.NativeFieldInfoPtr__aiClients,   &value);
-				nint intPtr = value;
-				Il2CppSystem.Collections.Generic.Dictionary<Il2CppSystem.Guid, Il2CppSystem.Collections.Generic.List<IUtilityAIClient>> dictionary = (!(intPtr == 0)) ? new Il2CppSystem.Collections.Generic.Dictionary<Il2CppSystem.Guid, Il2CppSystem.Collections.Generic.List<IUtilityAIClient>>(intPtr) : null;
-				return dictionary;
+				return value == 0 ? null : new Il2CppSystem.Collections.Generic.Dictionary<Il2CppSystem.Guid, Il2CppSystem.Collections.Generic.List<IUtilityAIClient>>(value);
 			}
 			set
 			{
@@ -115,9 +109,7 @@ namespace TalraVik
 			{
 				nint value;
 				IL2CPP.il2cpp_field_static_get_value(AIManager.NativeFieldInfoPtr_GetAIClient,   &value);
-				nint intPtr = value;
-				AIManager.AIClientResolver resolver = (AIManager.AIClientResolver)((!(intPtr == 0)) ? new AIManager.AIClientResolver(intPtr) : null);
-				return resolver;
+				return value == 0 ? null : new AIManager.AIClientResolver(value);
 			}
 			set
 			{
@@ -139,8 +131,7 @@ namespace TalraVik
 				// A native exception is rethrown as a managed one, so a failure inside the native
 				// call surfaces at this line instead of returning a partial result.
 				Il2CppException.RaiseExceptionIfNecessary(exception);
-				nint value = result;
-				return (Il2CppSystem.Collections.Generic.IEnumerable<IUtilityAIClient>)((value == 0) ? null : new Il2CppSystem.Collections.Generic.IEnumerable<IUtilityAIClient>(value));
+				return result == 0 ? null : new Il2CppSystem.Collections.Generic.IEnumerable<IUtilityAIClient>(result);
 			}
 		}
 
@@ -244,11 +235,10 @@ namespace TalraVik
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				void** intPtr = stackalloc void*[1];
 				*intPtr = (void*)IL2CPP.Il2CppObjectBaseToPtr(result);
-				var result2 = IL2CPP.il2cpp_runtime_invoke(AIManager.AIClientResolver.NativeMethodInfoPtr_EndInvoke_Public_Virtual_New_IUtilityAIClient_IAsyncResult_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out nint exception);
+				var value = IL2CPP.il2cpp_runtime_invoke(AIManager.AIClientResolver.NativeMethodInfoPtr_EndInvoke_Public_Virtual_New_IUtilityAIClient_IAsyncResult_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out nint exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
-				nint value = result2;
 				// A zero return means the resolver produced no client and maps to null.
-				return (IUtilityAIClient)((value == 0) ? null : new IUtilityAIClient(value));
+				return value == 0 ? null : new IUtilityAIClient(value);
 			}
 
 			static AIClientResolver()
@@ -277,8 +267,7 @@ namespace TalraVik
 				Il2CppSystem.Delegate @delegate = Il2CppSystem.Delegate.Remove(a, b);
 				// Removing the last target leaves no delegate, so a null result is passed through
 				// instead of being cast.
-				Il2CppSystem.Delegate @object = @delegate != null ? @delegate.Cast<AIManager.AIClientResolver>() : null;
-				return (AIManager.AIClientResolver)@object;
+				return @delegate != null ? @delegate.Cast<AIManager.AIClientResolver>() : null;
 			}
 
 			public AIClientResolver(nint pointer) : base(pointer)
@@ -304,9 +293,7 @@ namespace TalraVik
 					// Instance fields are read at the native field offset from the object's base
 					// address, not through a runtime call.
 					nint value = *(nint*)((byte*)intPtrNotNull + (int)IL2CPP.il2cpp_field_get_offset(AIManager.AIData.NativeFieldInfoPtr_ai));
-					nint intPtr = value;
-					IUtilityAI utilityAI = (IUtilityAI)((!(intPtr == 0)) ? new IUtilityAI(intPtr) : null);
-					return utilityAI;
+					return value == 0 ? null : new IUtilityAI(value);
 				}
 				set
 				{
@@ -324,9 +311,7 @@ namespace TalraVik
 				{
 					nint intPtrNotNull = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 					nint value = *(nint*)((byte*)intPtrNotNull + (int)IL2CPP.il2cpp_field_get_offset(AIManager.AIData.NativeFieldInfoPtr_storedData));
-					nint intPtr = value;
-					AIStorage storage = (AIStorage)((!(intPtr == 0)) ? new AIStorage(intPtr) : null);
-					return storage;
+					return value == 0 ? null : new AIStorage(value);
 				}
 				set
 				{
@@ -381,9 +366,7 @@ namespace TalraVik
 				{
 					nint value;
 					IL2CPP.il2cpp_field_static_get_value(AIManager.__c.NativeFieldInfoPtr___9,   &value);
-					nint intPtr = value;
-					AIManager.__c c = (AIManager.__c)((!(intPtr == 0)) ? new AIManager.__c(intPtr) : null);
-					return c;
+					return value == 0 ? null : new AIManager.__c(value);
 				}
 				set
 				{
@@ -452,9 +435,7 @@ namespace TalraVik
 				{
 					nint intPtrNotNull = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 					nint value = *(nint*)((byte*)intPtrNotNull + (int)IL2CPP.il2cpp_field_get_offset(AIManager._get_allClients_d__6.NativeFieldInfoPtr___2__current));
-					nint intPtr = value;
-					IUtilityAIClient utilityAIClient = (IUtilityAIClient)((!(intPtr == 0)) ? new IUtilityAIClient(intPtr) : null);
-					return utilityAIClient;
+					return value == 0 ? null : new IUtilityAIClient(value);
 				}
 				set
 				{
@@ -531,9 +512,8 @@ namespace TalraVik
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				var result = IL2CPP.il2cpp_runtime_invoke(AIManager._get_allClients_d__6.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out nint exception);
 				Il2CppException.RaiseExceptionIfNecessary(exception);
-				nint value = result;
 				// The native call returns a boxed boolean, which is unboxed and read directly.
-				return *(bool*)IL2CPP.il2cpp_object_unbox(value);
+				return *(bool*)IL2CPP.il2cpp_object_unbox(result);
 			}
 
 			/// <summary>

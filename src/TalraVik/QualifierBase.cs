@@ -125,12 +125,12 @@ public class QualifierBase : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(ulong)(uint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__isDisabled_k__BackingField));
+			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__isDisabled_k__BackingField));
 			return *(byte*)(void*)ptr != 0;
 		}
 		set
 		{
-			*(byte*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(ulong)(uint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__isDisabled_k__BackingField)) = (value ? ((byte)1) : ((byte)0));
+			*(byte*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__isDisabled_k__BackingField)) = (value ? ((byte)1) : ((byte)0));
 		}
 	}
 
@@ -138,7 +138,7 @@ public class QualifierBase : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(ulong)(uint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__action_k__BackingField));
+			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__action_k__BackingField));
 			IntPtr intPtr = *(IntPtr*)(void*)ptr;
 			return (intPtr == IntPtr.Zero) ? null : new IAction(intPtr);
 		}
@@ -147,7 +147,7 @@ public class QualifierBase : Il2CppSystem.Object
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The reference store goes through the GC write barrier so the collector sees the new
 			// reference. A plain pointer write would skip it.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (nint)(ulong)(uint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__action_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__action_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 }

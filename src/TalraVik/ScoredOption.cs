@@ -70,7 +70,7 @@ public sealed class ScoredOption<TOption> : Il2CppSystem.ValueType
 	{
 		get
 		{
-			IntPtr pointer = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(ulong)(uint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__option));
+			IntPtr pointer = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__option));
 			return IL2CPP.PointerToValueGeneric<TOption>(pointer, true, false);
 		}
 	}
@@ -79,14 +79,14 @@ public sealed class ScoredOption<TOption> : Il2CppSystem.ValueType
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(ulong)(uint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__score));
+			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__score));
 			// Reads the score straight from the boxed copy without calling the native getter.
 			return *(float*)(void*)ptr;
 		}
 		// Writes change only this boxed copy, not any other copy of the struct.
 		set
 		{
-			*(float*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(ulong)(uint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__score)) = value;
+			*(float*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__score)) = value;
 		}
 	}
 }

@@ -61,7 +61,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IntPtr* args = stackalloc IntPtr[2];
 		*args = IL2CPP.Il2CppObjectBaseToPtr(ai);
 		args[1] = IL2CPP.Il2CppObjectBaseToPtr(contextProvider);
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_IUtilityAI_IContextProvider_0, this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_IUtilityAI_IContextProvider_0, this.Pointer, (void**)args, out exception);
 		// Native exceptions come back through the out parameter and are rethrown here as managed
 		// ones. Without this check, a failed constructor would pass silently.
 		Il2CppException.RaiseExceptionIfNecessary(exception);
@@ -82,7 +82,6 @@ public class UtilityAIClient : Il2CppSystem.Object
 			IntPtr* args = null;
 			IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_ai_Public_Virtual_Final_New_IUtilityAI_0, this.Pointer, (void**)args, out exception);
 			Il2CppException.RaiseExceptionIfNecessary(exception);
-			IntPtr objectPtr = returnValue;
 			IUtilityAI result;
 			if (returnValue == (IntPtr)0)
 			{
@@ -90,8 +89,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			}
 			else
 			{
-				IntPtr nativeObject = objectPtr;
-				result = new IUtilityAI(nativeObject);
+				result = new IUtilityAI(returnValue);
 			}
 			return result;
 		}
@@ -100,7 +98,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr exception = default(IntPtr);
 			IntPtr* args = stackalloc IntPtr[1] { IL2CPP.Il2CppObjectBaseToPtr(value) };
-			IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_ai_Public_Virtual_Final_New_Void_IUtilityAI_0, this.Pointer, (void**)args, out exception);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_ai_Public_Virtual_Final_New_Void_IUtilityAI_0, this.Pointer, (void**)args, out exception);
 			Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
 	}
@@ -133,7 +131,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exception = default(IntPtr);
 		IntPtr* args = null;
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Start_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Start_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
@@ -142,7 +140,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exception = default(IntPtr);
 		IntPtr* args = null;
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Stop_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Stop_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
@@ -151,7 +149,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exception = default(IntPtr);
 		IntPtr* args = null;
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Pause_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Pause_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
@@ -160,7 +158,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exception = default(IntPtr);
 		IntPtr* args = null;
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Resume_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Resume_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
@@ -169,7 +167,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exception = default(IntPtr);
 		IntPtr* args = null;
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Execute_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Execute_Public_Virtual_Final_New_Void_0, this.Pointer, (void**)args, out exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
@@ -182,7 +180,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exception = default(IntPtr);
 		IntPtr* args = null;
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_OnStart_Protected_Abstract_Virtual_New_Void_0), this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_OnStart_Protected_Abstract_Virtual_New_Void_0), this.Pointer, (void**)args, out exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
@@ -191,7 +189,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exception = default(IntPtr);
 		IntPtr* args = null;
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_OnStop_Protected_Abstract_Virtual_New_Void_0), this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_OnStop_Protected_Abstract_Virtual_New_Void_0), this.Pointer, (void**)args, out exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
@@ -200,7 +198,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exception = default(IntPtr);
 		IntPtr* args = null;
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_OnPause_Protected_Abstract_Virtual_New_Void_0), this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_OnPause_Protected_Abstract_Virtual_New_Void_0), this.Pointer, (void**)args, out exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
@@ -209,7 +207,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exception = default(IntPtr);
 		IntPtr* args = null;
-		IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_OnResume_Protected_Abstract_Virtual_New_Void_0), this.Pointer, (void**)args, out exception);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(this.Pointer, NativeMethodInfoPtr_OnResume_Protected_Abstract_Virtual_New_Void_0), this.Pointer, (void**)args, out exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
@@ -271,8 +269,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			}
 			else
 			{
-				IntPtr nativeObject = valuePtr;
-				result = new IUtilityAI(nativeObject);
+				result = new IUtilityAI(valuePtr);
 			}
 			return result;
 		}
@@ -298,8 +295,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			}
 			else
 			{
-				IntPtr nativeObject = valuePtr;
-				result = new IContextProvider(nativeObject);
+				result = new IContextProvider(valuePtr);
 			}
 			return result;
 		}
@@ -323,8 +319,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			}
 			else
 			{
-				IntPtr nativeObject = valuePtr;
-				result = new IRequireTermination(nativeObject);
+				result = new IRequireTermination(valuePtr);
 			}
 			return result;
 		}
