@@ -83,7 +83,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			IntPtr returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_ai_Public_Virtual_Final_New_IUtilityAI_0, this.Pointer, (void**)args, out exception);
 			Il2CppException.RaiseExceptionIfNecessary(exception);
 			IUtilityAI result;
-			if (returnValue == (IntPtr)0)
+			if (returnValue == IntPtr.Zero)
 			{
 				result = null;
 			}
@@ -263,7 +263,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			IntPtr fieldAddress = (nint)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(UtilityAIClient.NativeFieldInfoPtr__ai));
 			IntPtr valuePtr = *(IntPtr*)(void*)fieldAddress;
 			IUtilityAI result;
-			if (valuePtr == (IntPtr)0)
+			if (valuePtr == IntPtr.Zero)
 			{
 				result = null;
 			}
@@ -289,7 +289,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			IntPtr fieldAddress = (nint)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(UtilityAIClient.NativeFieldInfoPtr__contextProvider));
 			IntPtr valuePtr = *(IntPtr*)(void*)fieldAddress;
 			IContextProvider result;
-			if (valuePtr == (IntPtr)0)
+			if (valuePtr == IntPtr.Zero)
 			{
 				result = null;
 			}
@@ -313,7 +313,7 @@ public class UtilityAIClient : Il2CppSystem.Object
 			IntPtr fieldAddress = (nint)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(UtilityAIClient.NativeFieldInfoPtr__activeAction));
 			IntPtr valuePtr = *(IntPtr*)(void*)fieldAddress;
 			IRequireTermination result;
-			if (valuePtr == (IntPtr)0)
+			if (valuePtr == IntPtr.Zero)
 			{
 				result = null;
 			}
